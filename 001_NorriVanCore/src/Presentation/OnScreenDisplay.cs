@@ -1,0 +1,149 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using NorriVan.Core.Animation;
+using NorriVan.DirectWin32.Entities;
+
+namespace NorriVan.Core.Presentation
+{
+	public class OnScreenDisplay
+	{
+		#region Instance
+
+		private static OnScreenDisplay instance;
+
+		public static OnScreenDisplay Instance
+		{
+			get
+			{
+				if (instance == null) { instance = new OnScreenDisplay(); }
+				return instance;
+			}
+		}
+
+		#endregion
+
+		private readonly OnScreenDisplayForm selector;
+		private Point position;
+		private Action action;
+		private bool ready;
+		private Animatable<float> timeoutAnimation;
+		private bool visible;
+
+		private OnScreenDisplay()
+		{
+			selector = new OnScreenDisplayForm();
+		}
+
+		public void ForcedInitialization()
+		{
+		}
+
+		public void ForcedFinalization()
+		{
+		}
+
+		public void Show(string message, Action clickAction = null)
+		{
+			selector.Message = message;
+			action = clickAction;
+
+			// When a message is already showing, only its text and click action change; position,
+			// animation and the pending hide timer are left as they are.
+			if (visible) return;
+			visible = true;
+			// StartHideProcess does nothing until the fade-in finishes.
+			ready = false;
+
+			Rectangle bounds = Screen.PrimaryScreen.Bounds;
+			position = new Point(bounds.Left + (bounds.Width - selector.Width)/2,
+			                     bounds.Top + (bounds.Height - selector.Height)/2);
+
+			selector.Update();
+			selector.Alpha = 0;
+			selector.Position = new Point(position.X, position.Y - 48);
+			selector.MakeTopMost();
+
+			var a = new Animatable<float>
+				{
+					OnValueChanged = UpdateAnimation, OnFinish = () =>
+						{
+							UpdateAnimation(1);
+							ready = true;
+							StartHideProcess(5000);
+						}
+				};
+			a.Animate(0, 1, AnimationType.EaseInOutQuint, 500);
+		}
+
+		private void UpdateAnimation(float value)
+		{
+			// The offset shrinks from 48 px to 0 as value rises. At value 0.5 the form sits 24 px
+			// above centre with alpha 64.
+			selector.Position = new Point(position.X, position.Y - (int)(48 * (1 - value)));
+			selector.Alpha = (int)(value * 128);
+		}
+
+		public void CancelHideProcess()
+		{
+			if (!visible || !ready || timeoutAnimation == null) return;
+
+			timeoutAnimation.CancelAnimation();
+			timeoutAnimation = null;
+		}
+
+		public void StartHideProcess(int duration)
+		{
+			CancelHideProcess();
+			if (!visible || !ready) return;
+
+			timeoutAnimation = new Animatable<float>() {OnFinish = () => Hide()};
+			timeoutAnimation.Animate(0, 1, AnimationType.Linear, duration);
+		}
+
+		public void Hide(bool hideImmediately = false)
+		{
+			if (!visible) return;
+
+			ready = false;
+			Action finishAction = () =>
+				{
+					selector.Alpha = 0;
+					// The form is parked off-screen rather than closed, so it can be reused.
+					selector.Position = new Point(-25000, -25000);
+					visible = false;
+				};
+
+			if (hideImmediately)
+			{
+				finishAction();
+				return;
+			}
+
+			var a = new Animatable<float>
+				{
+					OnValueChanged = (value) => UpdateAnimation(value), OnFinish = () =>
+						{
+							UpdateAnimation(0);
+							finishAction();
+						}
+				};
+			a.Animate(1, 0, AnimationType.EaseInOutQuint, 500);
+		}
+
+		public void HideImmediately()
+		{
+			Hide(true);
+		}
+
+		public void ExecuteAction()
+		{
+			if (!visible) return;
+			// Hiding first clears visible at once, so an action that calls Show again gets a full
+			// fresh fade-in.
+			HideImmediately();
+			if (action != null)
+				action();
+		}
+	}
+}

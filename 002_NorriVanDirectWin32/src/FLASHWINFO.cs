@@ -1,0 +1,40 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace NorriVan.DirectWin32
+{
+    #region FLASHWINFO
+    /// <summary>
+    /// Pack 4 fixes field alignment for interop; cbSize must be set to the marshalled size of this
+    /// struct before the struct is passed.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    public struct FLASHWINFO
+    {
+        /// <summary>
+        /// The size of the structure, in bytes.
+        /// </summary>
+        public int cbSize;
+
+        /// <summary>
+        /// A handle to the window to be flashed. The window can be either opened or minimized.
+        /// </summary>
+        public IntPtr hwnd;
+
+        /// <summary>
+        /// The flash status.
+        /// </summary>
+        public int dwFlags;
+
+        /// <summary>
+        /// The number of times to flash the window.
+        /// </summary>
+        public int uCount;
+
+        /// <summary>
+        /// The rate at which the window is to be flashed, in milliseconds.
+        /// </summary>
+        public int dwTimeout;
+    }
+    #endregion
+}
