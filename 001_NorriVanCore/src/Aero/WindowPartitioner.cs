@@ -69,11 +69,11 @@ namespace NorriVan.Core.Aero {
 
             // The GetWindowInfo client area excludes scroll bars, so their thickness is added back
             // so that they count as content rather than frame.
-            if ((windowInformation.dwStyle & (uint) WindowStyle.WS_HSCROLL) > 0) {
+            if ((windowInformation.dwStyle & (uint) WindowStyleFlags.WS_HSCROLL) > 0) {
                 ClientRectangle.Height += Unmanaged.GetSystemMetrics(SystemMetric.SM_CYHSCROLL);
             }
 
-            if ((windowInformation.dwStyle & (uint) WindowStyle.WS_VSCROLL) > 0) {
+            if ((windowInformation.dwStyle & (uint) WindowStyleFlags.WS_VSCROLL) > 0) {
                 ClientRectangle.Width += Unmanaged.GetSystemMetrics(SystemMetric.SM_CXVSCROLL);
             }
 
@@ -143,8 +143,8 @@ namespace NorriVan.Core.Aero {
         protected void CalculateBorderSize() {
             RECT rc = new RECT();
 
-            long windowStyle    = (long) Unmanaged.GetWindowLongPtr(handle, (int) SetWindowLongParams.GWL_STYLE);
-            long exStyle        = (long) Unmanaged.GetWindowLongPtr(handle, (int) SetWindowLongParams.GWL_EXSTYLE);
+            long windowStyle    = (long) Unmanaged.GetWindowLongPtr(handle, (int) WindowLongIndexFlags.GWL_STYLE);
+            long exStyle        = (long) Unmanaged.GetWindowLongPtr(handle, (int) WindowLongIndexFlags.GWL_EXSTYLE);
 
             Unmanaged.AdjustWindowRectEx(ref rc, (uint) windowStyle, false, (uint) exStyle);
 
@@ -210,13 +210,13 @@ namespace NorriVan.Core.Aero {
             // the first non-zero handle.
             iconHandle = (IntPtr) Unmanaged.SendMessage(
                 handle,
-                (int) WM.WM_GETICON,
-                (IntPtr) (int) ICON.ICON_SMALL2,
+                (int) Messages.WM_GETICON,
+                (IntPtr) (int) IconType.ICON_SMALL2,
                 IntPtr.Zero
             );
 
-            if (iconHandle == IntPtr.Zero) { iconHandle = (IntPtr) Unmanaged.SendMessage(handle, (int) WM.WM_GETICON, (IntPtr) (int) ICON.ICON_SMALL, IntPtr.Zero); }
-            if (iconHandle == IntPtr.Zero) { iconHandle = (IntPtr) Unmanaged.SendMessage(handle, (int) WM.WM_GETICON, (IntPtr) (int) ICON.ICON_BIG, IntPtr.Zero); }
+            if (iconHandle == IntPtr.Zero) { iconHandle = (IntPtr) Unmanaged.SendMessage(handle, (int) Messages.WM_GETICON, (IntPtr) (int) IconType.ICON_SMALL, IntPtr.Zero); }
+            if (iconHandle == IntPtr.Zero) { iconHandle = (IntPtr) Unmanaged.SendMessage(handle, (int) Messages.WM_GETICON, (IntPtr) (int) IconType.ICON_BIG, IntPtr.Zero); }
             if (iconHandle == IntPtr.Zero) { iconHandle = Unmanaged.GetClassLongPtr(handle, (int) GCLP.GCLP_HICONSM); }
             if (iconHandle == IntPtr.Zero) { iconHandle = Unmanaged.GetClassLongPtr(handle, (int) GCLP.GCLP_HICON); }
 

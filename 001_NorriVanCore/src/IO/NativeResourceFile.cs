@@ -21,7 +21,7 @@ namespace NorriVan.Core.IO {
 
 			// The handle is never freed by this class and lives as long as the process.
 			moduleHandle = 
-				Unmanaged.LoadLibraryEx(filename, IntPtr.Zero, LoadLibraryFlags.LoadLibraryAsDataFile);
+				Unmanaged.LoadLibraryEx(filename, IntPtr.Zero, LoadLibraryFlags.LOAD_LIBRARY_AS_DATAFILE);
 		}
 
 		public Stream GetResourceStream(string resourceName) {

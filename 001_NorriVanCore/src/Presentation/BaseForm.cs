@@ -44,7 +44,7 @@ namespace NorriVan.Core.Presentation {
 			set {
 				// Changes only the size; the flags leave position, z-order and activation as they
 				// are.
-				Unmanaged.SetWindowPos(Handle, Unmanaged.HWND_TOP, 0, 0, value.Width, value.Height, SetWindowPosFlags.SWP_FRAMECHANGED | SetWindowPosFlags.SWP_NOACTIVATE | SetWindowPosFlags.SWP_NOMOVE | SetWindowPosFlags.SWP_NOZORDER | SetWindowPosFlags.SWP_NOSENDCHANGING | SetWindowPosFlags.SWP_DEFERERASE);
+				Unmanaged.SetWindowPos(Handle, (IntPtr)SpecialWindowHandles.HWND_TOP, 0, 0, value.Width, value.Height, SetWindowPosFlags.SWP_FRAMECHANGED | SetWindowPosFlags.SWP_NOACTIVATE | SetWindowPosFlags.SWP_NOMOVE | SetWindowPosFlags.SWP_NOZORDER | SetWindowPosFlags.SWP_NOSENDCHANGING | SetWindowPosFlags.SWP_DEFERERASE);
 			}
 		}
 
@@ -56,7 +56,7 @@ namespace NorriVan.Core.Presentation {
 			}
 			set {
 				// Changes only the position, in screen coordinates.
-				Unmanaged.SetWindowPos(Handle, Unmanaged.HWND_TOP, value.X, value.Y, 0, 0, SetWindowPosFlags.SWP_FRAMECHANGED | SetWindowPosFlags.SWP_NOACTIVATE | SetWindowPosFlags.SWP_NOSIZE | SetWindowPosFlags.SWP_NOZORDER | SetWindowPosFlags.SWP_NOSENDCHANGING | SetWindowPosFlags.SWP_DEFERERASE);
+				Unmanaged.SetWindowPos(Handle, (IntPtr)SpecialWindowHandles.HWND_TOP, value.X, value.Y, 0, 0, SetWindowPosFlags.SWP_FRAMECHANGED | SetWindowPosFlags.SWP_NOACTIVATE | SetWindowPosFlags.SWP_NOSIZE | SetWindowPosFlags.SWP_NOZORDER | SetWindowPosFlags.SWP_NOSENDCHANGING | SetWindowPosFlags.SWP_DEFERERASE);
 			}
 		}
 
@@ -107,7 +107,7 @@ namespace NorriVan.Core.Presentation {
 				// The layered style must be set before SetLayeredWindowAttributes will take
 				// effect.
 				AddExtendedStyleFlags(ExtendedWindowStyleFlags.WS_EX_LAYERED);
-				Unmanaged.SetLayeredWindowAttributes(Handle, 0, (byte) value, (uint)LayeredWindowAttribute.LWA_ALPHA);
+				Unmanaged.SetLayeredWindowAttributes(Handle, 0, (byte) value, (uint)LayeredWindowFlags.Alpha);
 			}
 		}
 
@@ -141,15 +141,15 @@ namespace NorriVan.Core.Presentation {
 		}
 
 		public void AddExtendedStyleFlags(ExtendedWindowStyleFlags flags) {
-			var style = (ExtendedWindowStyleFlags) Unmanaged.GetWindowLongPtr(Handle, (int) ExtendedWindowLongValues.GWL_EXSTYLE);
+			var style = (ExtendedWindowStyleFlags) Unmanaged.GetWindowLongPtr(Handle, (int) WindowLongIndexFlags.GWL_EXSTYLE);
 			style |= flags;
-			Unmanaged.SetWindowLongPtr(Handle, (int) ExtendedWindowLongValues.GWL_EXSTYLE, (IntPtr) style);
+			Unmanaged.SetWindowLongPtr(Handle, (int) WindowLongIndexFlags.GWL_EXSTYLE, (IntPtr) style);
 		}
 
 		public void RemoveExtendedStyleFlags(ExtendedWindowStyleFlags flags) {
-			var style = (ExtendedWindowStyleFlags) Unmanaged.GetWindowLongPtr(Handle, (int) ExtendedWindowLongValues.GWL_EXSTYLE);
+			var style = (ExtendedWindowStyleFlags) Unmanaged.GetWindowLongPtr(Handle, (int) WindowLongIndexFlags.GWL_EXSTYLE);
 			style &= ~flags;
-			Unmanaged.SetWindowLongPtr(Handle, (int) ExtendedWindowLongValues.GWL_EXSTYLE, (IntPtr) style);
+			Unmanaged.SetWindowLongPtr(Handle, (int) WindowLongIndexFlags.GWL_EXSTYLE, (IntPtr) style);
 		}
 
 		private static int LowWord(IntPtr value) {
@@ -164,53 +164,53 @@ namespace NorriVan.Core.Presentation {
 
 		[PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
 		protected override void WndProc(ref Message m) {
-			switch ((WindowsMessages) m.Msg) {
+			switch ((Messages) m.Msg) {
 
-				case WindowsMessages.WM_ACTIVATEAPP: {
+				case Messages.WM_ACTIVATEAPP: {
 						// Adding the tool-window style on app activation keeps the window out of
 						// Alt+Tab.
 						if (!ShowInAltTab) {
-							var exStyle = (int) Unmanaged.GetWindowLongPtr(Handle, (int) ExtendedWindowLongValues.GWL_EXSTYLE);
+							var exStyle = (int) Unmanaged.GetWindowLongPtr(Handle, (int) WindowLongIndexFlags.GWL_EXSTYLE);
 							exStyle |= (int) ExtendedWindowStyleFlags.WS_EX_TOOLWINDOW;
-							Unmanaged.SetWindowLongPtr(Handle, (int) ExtendedWindowLongValues.GWL_EXSTYLE, (IntPtr) exStyle);
+							Unmanaged.SetWindowLongPtr(Handle, (int) WindowLongIndexFlags.GWL_EXSTYLE, (IntPtr) exStyle);
 						}
 						break;
 					}
-				case WindowsMessages.WM_QUERYENDSESSION: {
+				case Messages.WM_QUERYENDSESSION: {
 						OnWindowsShutDown?.Invoke();
 						break;
 					}
-				case WindowsMessages.WM_ACTIVATE: {
+				case Messages.WM_ACTIVATE: {
 						OnActivate?.Invoke(m.LParam, (int) m.WParam);
 						break;
 					}
 
-				case WindowsMessages.WM_CLOSE: {
+				case Messages.WM_CLOSE: {
 						// Returning without calling the base handler cancels the close when
 						// OnClose returns false.
 						if (OnClose != null && !OnClose())
 							return;
 						break;
 					}
-				case WindowsMessages.WM_LBUTTONDOWN: {
+				case Messages.WM_LBUTTONDOWN: {
 						OnMouseDown?.Invoke(1, LowWord(m.LParam), HighWord(m.LParam));
 						break;
 					}
-				case WindowsMessages.WM_LBUTTONUP: {
+				case Messages.WM_LBUTTONUP: {
 						OnMouseUp?.Invoke(1, LowWord(m.LParam), HighWord(m.LParam));
 						break;
 					}
-				case WindowsMessages.WM_LBUTTONDBLCLK: {
+				case Messages.WM_LBUTTONDBLCLK: {
 						OnMouseDoubleClick?.Invoke(1, LowWord(m.LParam), HighWord(m.LParam));
 						break;
 					}
-				case WindowsMessages.WM_MOUSELEAVE: {
+				case Messages.WM_MOUSELEAVE: {
 						// Tracking must be cleared so the next move registers an enter again.
 						InputTracked = false;
 						OnMouseLeave?.Invoke();
 						break;
 					}
-				case WindowsMessages.WM_MOUSEMOVE: {
+				case Messages.WM_MOUSEMOVE: {
 						// The first move after entering or leaving arms a leave notification and
 						// reports an enter.
 						if (!InputTracked) {
@@ -220,20 +220,20 @@ namespace NorriVan.Core.Presentation {
 						OnMouseMove?.Invoke(0, LowWord(m.LParam), HighWord(m.LParam));
 						break;
 					}
-				case WindowsMessages.WM_MOUSEWHEEL: {
+				case Messages.WM_MOUSEWHEEL: {
 						// The wheel delta is the signed high word of WParam, for example 120 for
 						// one notch away from the user.
 						OnMouseWheel?.Invoke((int) m.WParam >> 16, 0, 0);
 						break;
 					}
-				case WindowsMessages.WM_KEYDOWN: {
+				case Messages.WM_KEYDOWN: {
 						if (KeyPreview) {
 							// Passes the virtual-key code cast to char, not the typed character.
 							OnKeyPress?.Invoke((char) (int) m.WParam);
 						}
 						break;
 					}
-				case WindowsMessages.WM_PAINT: {
+				case Messages.WM_PAINT: {
 
 						if (OnPaint != null) {
 							var paintStruct = new PAINTSTRUCT();
@@ -259,11 +259,11 @@ namespace NorriVan.Core.Presentation {
 
 						break;
 					}
-				case WindowsMessages.WM_COMMAND: {
+				case Messages.WM_COMMAND: {
 						OnCommand?.Invoke(Unmanaged.LowWord((int) m.WParam));
 						break;
 					}
-				case WindowsMessages.WM_GETICON: {
+				case Messages.WM_GETICON: {
 						if (Icon != null) {
 							// Returns the icon handle directly and skips the default reply.
 							m.Result = Icon.Handle;
@@ -287,7 +287,7 @@ namespace NorriVan.Core.Presentation {
 
 		public void Close() {
 			// Sent synchronously, so OnClose runs before this returns and can cancel the close.
-			Unmanaged.SendMessage(Handle, (int) WindowsMessages.WM_CLOSE, IntPtr.Zero, IntPtr.Zero);
+			Unmanaged.SendMessage(Handle, (int) Messages.WM_CLOSE, IntPtr.Zero, IntPtr.Zero);
 		}
 
 		public void Quit() {

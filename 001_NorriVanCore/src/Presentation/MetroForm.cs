@@ -54,7 +54,7 @@ namespace NorriVan.Core.Presentation
                 {
                     m.Result = result;
                 }
-                else if (m.Msg == (int)Unmanaged.Messages.WM_NCCALCSIZE && m.WParam == new IntPtr(1))
+                else if (m.Msg == (int)Messages.WM_NCCALCSIZE && m.WParam == new IntPtr(1))
                 {
                     // remove the standard border from the form
                     NCCALCSIZE_PARAMS newLocation = (NCCALCSIZE_PARAMS)Marshal.PtrToStructure(m.LParam, typeof(NCCALCSIZE_PARAMS));
@@ -84,7 +84,7 @@ namespace NorriVan.Core.Presentation
                     Marshal.StructureToPtr(newLocation, m.LParam, false);
                     m.Result = IntPtr.Zero;
                 }
-                else if (m.Msg == (int)Unmanaged.Messages.WM_NCHITTEST && m.Result == IntPtr.Zero)
+                else if (m.Msg == (int)Messages.WM_NCHITTEST && m.Result == IntPtr.Zero)
                 {
                     // Width and Height are window sizes, yet they are mapped with
                     // RectangleToScreen as client coordinates. They line up only because
@@ -287,7 +287,7 @@ namespace NorriVan.Core.Presentation
             // start the system's modal move loop as if the caption were pressed. SendMessage
             // returns only when that loop ends.
             Unmanaged.ReleaseCapture();
-            Unmanaged.SendMessage(windowHandle, (int)Unmanaged.Messages.WM_NCLBUTTONDOWN, new IntPtr((int)NonClientHitTestAreas.HTCAPTION), IntPtr.Zero);
+            Unmanaged.SendMessage(windowHandle, (int)Messages.WM_NCLBUTTONDOWN, new IntPtr((int)NonClientHitTestAreas.HTCAPTION), IntPtr.Zero);
         }
 
         /// <summary>
@@ -310,7 +310,7 @@ namespace NorriVan.Core.Presentation
                 case (NonClientHitTestAreas.HTBOTTOMLEFT):
                 case (NonClientHitTestAreas.HTLEFT):
                     Unmanaged.ReleaseCapture();
-                    Unmanaged.SendMessage(this.Handle, (int)Unmanaged.Messages.WM_NCLBUTTONDOWN, new IntPtr((int)direction), IntPtr.Zero);
+                    Unmanaged.SendMessage(this.Handle, (int)Messages.WM_NCLBUTTONDOWN, new IntPtr((int)direction), IntPtr.Zero);
                     break;
                 default:
                     break;

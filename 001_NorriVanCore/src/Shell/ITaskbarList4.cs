@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using NorriVan.DirectWin32;
 
 namespace NorriVan.Core.Shell
 {
