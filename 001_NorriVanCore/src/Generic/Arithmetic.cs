@@ -3,7 +3,6 @@ using System.Linq;
 using System;
 using System.Reflection;
 using System.Reflection.Emit;
-using NorriVan.Core.Attributes;
 using NorriVan.Core.Extensions;
 #endif
 

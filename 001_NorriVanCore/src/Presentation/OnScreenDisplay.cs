@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using NorriVan.Core.Animation;
-using NorriVan.DirectWin32.Entities;
 
 namespace NorriVan.Core.Presentation
 {
