@@ -40,7 +40,7 @@ namespace NorriVan.DeskPose.NXT.Configuration
             }
         }
 
-        public InputSubsystemInformation InputSubsystem { get; private set; }
+        public InputSubsystemInformation InputSubsystem { get; set; }
 
         public string Language { get; set; }
 

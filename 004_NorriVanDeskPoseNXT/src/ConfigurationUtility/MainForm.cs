@@ -174,7 +174,7 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 					};
 					// The cursor lines up one pixel below the label, e.g. labelKeyboard at Top 110
 					// puts it at 111.
-					progressProperty.Animate(panelCursor.Top, label.Top + 1, AnimationType.ExpoEaseInOut, 500);
+					progressProperty.Animate(panelCursor.Top, label.Top + 1, AnimationType.EaseInOutExpo, 500);
 				});
 			}
 

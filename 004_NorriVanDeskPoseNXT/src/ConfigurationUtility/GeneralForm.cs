@@ -1,0 +1,10 @@
+namespace NorriVan.DeskPose.NXT.ConfigurationUtility
+{
+	public partial class GeneralForm : BaseForm
+	{
+		public GeneralForm()
+		{
+			InitializeComponent();
+		}
+	}
+}
