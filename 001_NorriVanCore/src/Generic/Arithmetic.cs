@@ -438,9 +438,9 @@ namespace NorriVan.Core.Generic
 
             public static PrimitiveType Widen(ILGenerator generator, PrimitiveType stack, PrimitiveType target)
             {
-                if (stack < PrimitiveType.B64)
+                if (stack < PrimitiveType.B32)
                 {
-                    stack = PrimitiveType.B64;
+                    stack = PrimitiveType.B32;
                 }
 
                 if (stack < target && stack != PrimitiveType.R4)
