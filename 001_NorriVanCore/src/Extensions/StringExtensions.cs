@@ -13,7 +13,7 @@ namespace NorriVan.Core.Extensions {
 
             var builder = new StringBuilder();
             builder.Append('^');
-            var index = expression.First() == ':' ? 1 : 0;
+            var index = 0;
             foreach (var item in expression.Split(':')) {
                 if ((index%2) == 1) {
                     builder.AppendFormat(@"(?<{0}>\w+)", item);
