@@ -66,6 +66,7 @@ namespace NorriVan.DeskPose.NXT.Configuration
 		{
 			return new InputSubsystemInformation()
 			{
+				CornerSensibility = DefaultCornerSensibility,
 				ActiveCorners = new List<ActiveCornerInformation>()
 				{
 					new ActiveCornerInformation()
