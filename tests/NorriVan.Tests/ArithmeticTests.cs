@@ -25,6 +25,16 @@ namespace NorriVan.Tests
         }
 
         [Fact]
+        public void NullableAndUnsignedOperands()
+        {
+            Assert.Equal(3, Arithmetic<int?, int?, int?>.Add(1, 2));
+            Assert.Equal(2000000000u, Arithmetic<uint, uint, uint>.Divide(4000000000u, 2));
+            Assert.Equal(3u, Arithmetic<uint, uint, uint>.Modulus(4000000000u, 7));
+            Assert.Equal(134217728u, Arithmetic<uint, uint, uint>.RightShift(0x80000000u, 4));
+            Assert.Equal(6000000000000000000ul, Arithmetic<ulong, ulong, ulong>.Divide(18000000000000000000ul, 3));
+        }
+
+        [Fact]
         public void Operators_AreFoundOnTheTypeOrNotSupported()
         {
             var v = Arithmetic<Vector, Vector, Vector>.Add(new Vector { X = 1, Y = 2 }, new Vector { X = 3, Y = 4 });

@@ -220,8 +220,6 @@ namespace NorriVan.Core.Generic
                 rightType = typeof(RIGHT),
                 resultType = typeof(RESULT);
 
-            bool primitivesOnly = leftType.IsPrimitive && rightType.IsPrimitive;
-
             bool leftNullable = leftType.IsNullable();
             bool rightNullable = rightType.IsNullable();
             bool resultNullable = resultType.IsNullable();
@@ -239,6 +237,8 @@ namespace NorriVan.Core.Generic
             {
                 resultType = resultType.GetGenericType();
             }
+
+            bool primitivesOnly = leftType.IsPrimitive && rightType.IsPrimitive;
 
             string methodName = string.Format("{0}:{1}:{2}:{3}", name, typeof(LEFT).FullName, typeof(RIGHT).FullName, typeof(RESULT).FullName);
             DynamicMethod dynamicMethod = new DynamicMethod(methodName, typeof(RESULT), new Type[] { typeof(LEFT), typeof(RIGHT) });
@@ -262,6 +262,12 @@ namespace NorriVan.Core.Generic
                     ilGenerator.EmitCall(OpCodes.Call, typeof(RIGHT).GetMethod("op_Explicit", BindingFlags.Static | BindingFlags.Public), null);
                 }
                 stack = Helper.Widen(ilGenerator, Helper.GetPrimitiveFromType(rightType), stack);
+
+                // Unsigned operands divide, take the remainder and shift right without the sign.
+                if ((stack & Helper.PrimitiveType.Unsigned) == Helper.PrimitiveType.Unsigned)
+                {
+                    opCode = opCode == OpCodes.Div ? OpCodes.Div_Un : opCode == OpCodes.Rem ? OpCodes.Rem_Un : opCode == OpCodes.Shr ? OpCodes.Shr_Un : opCode;
+                }
 
                 ilGenerator.Emit(opCode);
 
