@@ -1,9 +1,11 @@
 namespace NorriVan.Tests
 {
     using System;
+    using System.IO;
     using System.Linq;
     using System.Windows.Forms;
 
+    using NorriVan.Core.I18n;
     using NorriVan.DeskPose.NXT.Configuration;
     using NorriVan.DeskPose.NXT.ConfigurationUtility;
 
@@ -13,6 +15,8 @@ namespace NorriVan.Tests
     public class PagesTests
     {
         private static readonly string[] Corners = { "topLeft", "topRight", "bottomLeft", "bottomRight" };
+
+        private static readonly string[] Editors = { "shortcutBox", "actionBox", "releaseBox", "cbPassThrough", "cbKeepActive" };
 
         private static InputSubsystemInformation Input => MainForm.Configuration.InputSubsystem;
 
@@ -40,10 +44,9 @@ namespace NorriVan.Tests
                 var page = main.Open("labelKeyboard");
                 var list = page.Find<ListView>("hotkeyList");
                 Assert.Equal(new[] { "Control + Alt + F1/Apply layout 4", "F2/None" }, list.Items.Cast<ListViewItem>().Select(i => i.Text + "/" + i.SubItems[1].Text));
-                var editors = new[] { "shortcutBox", "actionBox", "releaseBox", "cbPassThrough", "cbKeepActive" };
-                Assert.Equal("Control + Alt + F1/Apply layout 4/Rollback effect/False/True", Shown(page, editors));
+                Assert.Equal("Control + Alt + F1/Apply layout 4/Rollback effect/False/True", Shown(page, Editors));
                 list.Items[1].Selected = true;
-                Assert.Equal("F2/None/None/True/False", Shown(page, editors));
+                Assert.Equal("F2/None/None/True/False", Shown(page, Editors));
 
                 page = main.Open("labelCorners");
                 Assert.Equal("None/None/None/None/None/None/Launch Expose/Commit effect/17",
@@ -91,9 +94,34 @@ namespace NorriVan.Tests
                 Assert.DoesNotContain(added, hotkeys);
                 Assert.Equal(count, list.Items.Count);
                 main.AssertChanged();
+            }
+        }
+
+        [Fact]
+        public void KeyboardRemoveSelectsTheRowInItsPlaceThenTheLastThenNone()
+        {
+            var hotkeys = Input.Hotkeys;
+            hotkeys.Clear();
+            hotkeys.AddRange(new[] { "D1", "D2", "D3" }.Select(key => new HotkeyInformation { Key = key, Modifiers = "Control", ActivationCommand = "applylayout 0" }));
+            var third = hotkeys[2];
+            using (var main = Ui.Start())
+            {
+                var page = main.Open("labelKeyboard");
+                var list = page.Find<ListView>("hotkeyList");
+                var remove = page.Find<Button>("removeButton");
+                list.Items[1].Selected = true;
                 remove.Raise("OnClick", EventArgs.Empty);
-                Assert.Equal(count, hotkeys.Count);
-                Assert.False(main.Controls["acceptButton"].Enabled);
+                Assert.Same(third, list.SelectedItems[0].Tag);
+                Assert.Equal("Control + D3/Apply layout 1/None/False/False", Shown(page, Editors));
+                page.Find<TextBox>("shortcutBox").Raise("OnKeyDown", new KeyEventArgs(Keys.F9));
+                Assert.Equal("F9 F9", $"{third.Key} {list.Items[1].Text}");
+
+                remove.Raise("OnClick", EventArgs.Empty);
+                Assert.Equal("Control + D1", Shown(page, Editors[0]));
+                remove.Raise("OnClick", EventArgs.Empty);
+                Assert.Empty(hotkeys);
+                Assert.Equal("///False/False", Shown(page, Editors));
+                main.AssertChanged();
             }
         }
 
@@ -128,7 +156,11 @@ namespace NorriVan.Tests
             using (var main = Ui.Start())
             {
                 var configuration = MainForm.Configuration;
+                var input = Input;
+                input.ActivationTimeout = 20000;
+                configuration.InputSubsystem = input;
                 var page = main.Open("labelOther");
+                Assert.Equal(10000, page.Find<NumericUpDown>("timeoutBox").Value);
                 page.Find<CheckBox>("cbStartWithWindows").Checked = !configuration.StartWithWindows;
                 Assert.Equal(Shown(page, "cbStartWithWindows", "cbShowTrayIcon"), $"{configuration.StartWithWindows}/{configuration.ShowTrayIcon}");
                 main.AssertChanged();
@@ -138,6 +170,28 @@ namespace NorriVan.Tests
                 page.Find<NumericUpDown>("timeoutBox").Value = 250;
                 Assert.Equal(250, Input.ActivationTimeout);
                 main.AssertChanged();
+            }
+        }
+
+        [Fact]
+        public void SpanishPagesListTheActionsInSpanish()
+        {
+            try
+            {
+                LanguageCenter.FileName = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "DeskPose.lang");
+                Input.Hotkeys.Clear();
+                Input.Hotkeys.Add(new HotkeyInformation { Key = "F1", ActivationCommand = "applylayout 15" });
+                using (var main = Ui.Start("es"))
+                {
+                    var page = main.Open("labelKeyboard");
+                    Assert.Equal("Ninguna", page.Find<ComboBox>("actionBox").Items[0]);
+                    Assert.Equal("Aplicar distribución 16", page.Find<ListView>("hotkeyList").Items[0].SubItems[1].Text);
+                    Assert.Equal("Deshacer efecto", main.Open("labelCorners").Find<ComboBox>("topLeftRelease").Items[2]);
+                }
+            }
+            finally
+            {
+                LanguageCenter.CurrentLanguage = "en";
             }
         }
     }

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
+using NorriVan.Core.I18n;
+
 namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 {
 	/// <summary>
@@ -15,13 +17,13 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 		}
 
 		/// <summary>
-		/// Lists the values of choices in box and selects key's. A key that choices does not hold
-		/// selects the "" key ("None").
+		/// Lists the values of choices in box, translated, and selects key's. A key that choices
+		/// does not hold selects the "" key ("None").
 		/// </summary>
 		protected static void SelectKey(ComboBox box, IDictionary<string, string> choices, string key)
 		{
 			if (box.Items.Count == 0)
-				box.Items.AddRange(choices.Values.ToArray());
+				box.Items.AddRange(choices.Values.Select(LanguageCenter.Translate).ToArray());
 			var keys = choices.Keys.ToList();
 			box.SelectedIndex = keys.IndexOf(keys.Contains(key) ? key : "");
 		}

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 
+using NorriVan.Core.I18n;
 using NorriVan.DeskPose.NXT.Configuration;
 
 namespace NorriVan.DeskPose.NXT.ConfigurationUtility
@@ -37,23 +38,27 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 			var hotkey = (HotkeyInformation)item.Tag;
 			string action;
 			item.Text = hotkey.ToString();
-			item.SubItems[1].Text = MainForm.Instance.GlobalActions.TryGetValue(hotkey.ActivationCommand ?? "", out action) ? action : "None";
+			item.SubItems[1].Text = LanguageCenter.Translate(MainForm.Instance.GlobalActions.TryGetValue(hotkey.ActivationCommand ?? "", out action) ? action : "None");
 		}
 
 		/// <summary>
-		/// Loads the selected hotkey into the editors without counting it as a change.
+		/// Loads the selected hotkey into the editors without counting it as a change; with none
+		/// selected, the editors are cleared.
 		/// </summary>
 		void ShowHotkey()
 		{
 			var hotkey = SelectedHotkey;
-			if (hotkey == null)
-				return;
 			initialized = false;
-			shortcutBox.Text = hotkey.ToString();
-			SelectKey(actionBox, MainForm.Instance.GlobalActions, hotkey.ActivationCommand);
-			SelectKey(releaseBox, MainForm.Instance.CommitActions, hotkey.DeactivationCommand);
-			cbPassThrough.Checked = hotkey.AllowPassThrough;
-			cbKeepActive.Checked = hotkey.KeepActiveWithModifiers;
+			shortcutBox.Text = hotkey?.ToString();
+			if (hotkey == null)
+				actionBox.SelectedIndex = releaseBox.SelectedIndex = -1;
+			else
+			{
+				SelectKey(actionBox, MainForm.Instance.GlobalActions, hotkey.ActivationCommand);
+				SelectKey(releaseBox, MainForm.Instance.CommitActions, hotkey.DeactivationCommand);
+			}
+			cbPassThrough.Checked = hotkey?.AllowPassThrough == true;
+			cbKeepActive.Checked = hotkey?.KeepActiveWithModifiers == true;
 			initialized = true;
 		}
 
@@ -120,8 +125,14 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 		{
 			if (SelectedHotkey != null)
 			{
+				int index = hotkeyList.SelectedIndices[0];
 				MainForm.Configuration.InputSubsystem.Hotkeys.Remove(SelectedHotkey);
-				hotkeyList.Items.Remove(hotkeyList.SelectedItems[0]);
+				hotkeyList.Items.RemoveAt(index);
+				// The row that takes the removed one's place, or the last row, is edited next.
+				if (hotkeyList.Items.Count > 0)
+					hotkeyList.Items[Math.Min(index, hotkeyList.Items.Count - 1)].Selected = true;
+				else
+					ShowHotkey();
 				MainForm.Duty();
 			}
 		}

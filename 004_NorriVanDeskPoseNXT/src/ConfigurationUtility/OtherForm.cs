@@ -14,7 +14,7 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 			SelectKey(languageBox, LanguageCenter.Languages, MainForm.Configuration.Language);
 			cbStartWithWindows.Checked = MainForm.Configuration.StartWithWindows;
 			cbShowTrayIcon.Checked = MainForm.Configuration.ShowTrayIcon;
-			timeoutBox.Value = MainForm.Configuration.InputSubsystem.ActivationTimeout;
+			timeoutBox.Value = Math.Max(timeoutBox.Minimum, Math.Min(timeoutBox.Maximum, MainForm.Configuration.InputSubsystem.ActivationTimeout));
 			initialized = true;
 		}
 
