@@ -48,6 +48,9 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 			cbKeepActive = new CheckBox();
 			contentPanel.SuspendLayout();
 			SuspendLayout();
+			// 
+			// contentPanel
+			// 
 			contentPanel.Controls.Add(hotkeyList);
 			contentPanel.Controls.Add(label1);
 			contentPanel.Controls.Add(shortcutBox);
@@ -59,8 +62,17 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 			contentPanel.Controls.Add(releaseBox);
 			contentPanel.Controls.Add(cbPassThrough);
 			contentPanel.Controls.Add(cbKeepActive);
+			// 
+			// captionLabel
+			// 
 			captionLabel.Text = "Keyboard shortcuts";
+			// 
+			// subcaptionLabel
+			// 
 			subcaptionLabel.Text = "Each shortcut runs an action when its keys are pressed and another one when they are released. Select a shortcut to change it.";
+			// 
+			// hotkeyList
+			// 
 			hotkeyList.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 			hotkeyList.Columns.AddRange(new ColumnHeader[] { shortcutColumn, actionColumn });
 			hotkeyList.FullRowSelect = true;
@@ -73,18 +85,33 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 			hotkeyList.TabIndex = 2;
 			hotkeyList.View = View.Details;
 			hotkeyList.SelectedIndexChanged += hotkeyList_SelectedIndexChanged;
+			// 
+			// shortcutColumn
+			// 
 			shortcutColumn.Width = 200;
+			// 
+			// actionColumn
+			// 
 			actionColumn.Width = 300;
+			// 
+			// label1
+			// 
 			label1.Location = new Point(10, 261);
 			label1.Name = "label1";
 			label1.Size = new Size(110, 13);
 			label1.TabIndex = 3;
 			label1.Text = "Shortcut:";
+			// 
+			// shortcutBox
+			// 
 			shortcutBox.Location = new Point(130, 258);
 			shortcutBox.Name = "shortcutBox";
 			shortcutBox.Size = new Size(200, 20);
 			shortcutBox.TabIndex = 4;
 			shortcutBox.KeyDown += shortcutBox_KeyDown;
+			// 
+			// addButton
+			// 
 			addButton.Location = new Point(410, 256);
 			addButton.Name = "addButton";
 			addButton.Size = new Size(75, 23);
@@ -92,6 +119,9 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 			addButton.Text = "Add";
 			addButton.UseVisualStyleBackColor = true;
 			addButton.Click += addButton_Click;
+			// 
+			// removeButton
+			// 
 			removeButton.Location = new Point(491, 256);
 			removeButton.Name = "removeButton";
 			removeButton.Size = new Size(75, 23);
@@ -99,28 +129,43 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 			removeButton.Text = "Remove";
 			removeButton.UseVisualStyleBackColor = true;
 			removeButton.Click += removeButton_Click;
+			// 
+			// label2
+			// 
 			label2.Location = new Point(10, 288);
 			label2.Name = "label2";
 			label2.Size = new Size(110, 13);
 			label2.TabIndex = 7;
 			label2.Text = "Action:";
+			// 
+			// actionBox
+			// 
 			actionBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			actionBox.Location = new Point(130, 285);
 			actionBox.Name = "actionBox";
 			actionBox.Size = new Size(250, 21);
 			actionBox.TabIndex = 8;
 			actionBox.SelectedIndexChanged += actionBox_SelectedIndexChanged;
+			// 
+			// label3
+			// 
 			label3.Location = new Point(10, 315);
 			label3.Name = "label3";
 			label3.Size = new Size(110, 13);
 			label3.TabIndex = 9;
 			label3.Text = "On release:";
+			// 
+			// releaseBox
+			// 
 			releaseBox.DropDownStyle = ComboBoxStyle.DropDownList;
 			releaseBox.Location = new Point(130, 312);
 			releaseBox.Name = "releaseBox";
 			releaseBox.Size = new Size(250, 21);
 			releaseBox.TabIndex = 10;
 			releaseBox.SelectedIndexChanged += releaseBox_SelectedIndexChanged;
+			// 
+			// cbPassThrough
+			// 
 			cbPassThrough.Location = new Point(10, 342);
 			cbPassThrough.Name = "cbPassThrough";
 			cbPassThrough.Size = new Size(556, 24);
@@ -128,6 +173,9 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 			cbPassThrough.Text = "Let other programs receive the shortcut too.";
 			cbPassThrough.UseVisualStyleBackColor = true;
 			cbPassThrough.CheckedChanged += OnCheckedChange;
+			// 
+			// cbKeepActive
+			// 
 			cbKeepActive.Location = new Point(10, 368);
 			cbKeepActive.Name = "cbKeepActive";
 			cbKeepActive.Size = new Size(556, 24);
@@ -135,6 +183,9 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 			cbKeepActive.Text = "Keep the action active while the modifier keys are held.";
 			cbKeepActive.UseVisualStyleBackColor = true;
 			cbKeepActive.CheckedChanged += OnCheckedChange;
+			// 
+			// KeyboardForm
+			// 
 			AutoScaleDimensions = new SizeF(6F, 13F);
 			ClientSize = new Size(576, 417);
 			Name = "KeyboardForm";
