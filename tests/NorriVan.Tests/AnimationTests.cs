@@ -79,30 +79,45 @@ namespace NorriVan.Tests
         [Fact]
         public void BufferedModes_SettleOnTarget()
         {
-            // Velocity = gap * BufferedSpeed + velocity * BufferedFriction; a timed start is not kept as velocity.
+            // Velocity = gap * BufferedSpeed + velocity * BufferedFriction, from rest: neither a timed start
+            // nor the first call's start is kept as velocity. Stepped here, out of the Controller loop, until
+            // Update reports the finish on which the Controller drops an animation.
+            Action<IAnimatable> settle = x => { var steps = 1; while (!x.Update(0)) Assert.True(++steps < 1000); };
             var a = new Animatable<float>();
             a.Animate(50f, 100f, AnimationType.Linear, 100000);
             a.CancelAnimation();
             float? first = null;
-            var stepped = new ManualResetEvent(false);
-            a.OnValueChanged = v => { first = first ?? v; stepped.Set(); };
+            var finishes = 0;
+            a.OnValueChanged = v => first = first ?? v;
+            a.OnFinish = () => finishes++;
             a.Animate(50f, 100f, new Descriptor { Type = AnimationType.Buffered });
-            Assert.True(stepped.WaitOne(5000));
             a.CancelAnimation();
+            settle(a);
             Assert.Equal(51.5f, first.Value, 3);
+            Assert.Equal(100f, a.Value);
+            Assert.Equal(1, finishes);
+
+            double? firstC = null;
+            var c = new Animatable<double> { OnValueChanged = v => firstC = firstC ?? v };
+            c.Animate(10.0, 100.0, AnimationType.Buffered, 0);
+            c.CancelAnimation();
+            settle(c);
+            Assert.Equal(12.7, firstC.Value, 3);
+            Assert.Equal(100.0, c.Value);
+
+            var i = new Animatable<int>();
+            i.Animate(0, 100, AnimationType.Buffered, 0);
+            i.CancelAnimation();
+            settle(i);
+            Assert.Equal(100, i.Value);
 
             var b = new BufferedAnimatable();
             b.Animate(20f);
             Assert.Equal(20f, b.Value);
             b.Animate(100f);
-            b.Value = 20f; // out of the Controller loop, stepped here
-            for (var i = 0; i < 1000; i++)
-            {
-                a.Update(0);
-                b.Update(0);
-            }
-            Assert.InRange(a.Value, 99.99f, 100.01f);
-            Assert.InRange(b.Value, 99.99f, 100.01f);
+            b.Value = 20f;
+            settle(b);
+            Assert.Equal(100f, b.Value);
         }
 
         [Fact]

@@ -318,7 +318,7 @@ namespace NorriVan.Core.Animation
                 }
                 else
                 {
-                    startValue = value1;
+                    startValue = default(T);
                     currentValue = value1;
                     endValue = value2;
                     this.descriptor = descriptor;
@@ -429,11 +429,13 @@ namespace NorriVan.Core.Animation
 
                 startValue = Arithmetic<T, T, T>.Add(endValue_SubCurrentValue_MulBufferedSpeed, startValue_MulBufferedFriction);
 
+                T previousValue = this.currentValue;
                 this.currentValue = Arithmetic<T, T, T>.Add(currentValue, startValue);
 
-                // Finishes only when the velocity compares equal to default(T), so it depends on
-                // repeated friction shrinking the velocity to exactly zero.
-                finished = this.startValue.Equals(default(T));
+                // Finishes once a step no longer moves the value, snapping to endValue as the
+                // timed mode's last frame does.
+                finished = this.currentValue.Equals(previousValue);
+                if (finished) this.currentValue = this.endValue;
             }
             else
             {

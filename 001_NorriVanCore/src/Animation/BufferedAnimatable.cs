@@ -55,8 +55,12 @@ namespace NorriVan.Core.Animation
             // With speed 0.03 and friction 0.85, a gap of 100 gives a first step of 3, then 100-3
             // gap gives 2.91 + 2.55 = 5.46.
             startValue = (endValue - currentValue) * Controller.BufferedSpeed + startValue * Controller.BufferedFriction;
+            float previousValue = currentValue;
             currentValue += startValue;
-            return startValue == 0f;
+            // A step that no longer moves the value ends the animation on the target.
+            if (currentValue != previousValue) return false;
+            currentValue = endValue;
+            return true;
         }
     }
 }
