@@ -35,6 +35,15 @@ namespace NorriVan.Tests
         }
 
         [Fact]
+        public void Shifts_KeepTheLeftOperandsTypeWithAnIntCount()
+        {
+            Assert.Equal(1099511627776L, Arithmetic<long, int, long>.LeftShift(1, 40));
+            Assert.Equal(-4L, Arithmetic<long, int, long>.RightShift(-16, 2));
+            Assert.Equal(576460752303423488ul, Arithmetic<ulong, ulong, ulong>.RightShift(1ul << 63, 4));
+            Assert.Equal(134217728u, Arithmetic<uint, int, uint>.RightShift(0x80000000u, 4));
+        }
+
+        [Fact]
         public void Operators_AreFoundOnTheTypeOrNotSupported()
         {
             var v = Arithmetic<Vector, Vector, Vector>.Add(new Vector { X = 1, Y = 2 }, new Vector { X = 3, Y = 4 });

@@ -253,7 +253,9 @@ namespace NorriVan.Core.Generic
                     ilGenerator.EmitCall(OpCodes.Call, typeof(LEFT).GetMethod("op_Explicit", BindingFlags.Static | BindingFlags.Public), null);
                 }
 
-                Helper.PrimitiveType stack = Helper.Widen(ilGenerator, Helper.GetPrimitiveFromType(leftType), Helper.GetPrimitiveFromType(rightType));
+                // A shift keeps the left operand's type and takes its count as a 32-bit int.
+                bool shift = opCode == OpCodes.Shl || opCode == OpCodes.Shr;
+                Helper.PrimitiveType stack = Helper.Widen(ilGenerator, Helper.GetPrimitiveFromType(leftType), shift ? Helper.PrimitiveType.B32 : Helper.GetPrimitiveFromType(rightType));
 
                 // Load the right value and convert it to a primitve if it's nullable
                 ilGenerator.Emit(OpCodes.Ldarg_1);
@@ -261,7 +263,14 @@ namespace NorriVan.Core.Generic
                 {
                     ilGenerator.EmitCall(OpCodes.Call, typeof(RIGHT).GetMethod("op_Explicit", BindingFlags.Static | BindingFlags.Public), null);
                 }
-                stack = Helper.Widen(ilGenerator, Helper.GetPrimitiveFromType(rightType), stack);
+                if (shift)
+                {
+                    Helper.Cast(ilGenerator, Helper.GetPrimitiveFromType(rightType), Helper.PrimitiveType.B32);
+                }
+                else
+                {
+                    stack = Helper.Widen(ilGenerator, Helper.GetPrimitiveFromType(rightType), stack);
+                }
 
                 // Unsigned operands divide, take the remainder and shift right without the sign.
                 if ((stack & Helper.PrimitiveType.Unsigned) == Helper.PrimitiveType.Unsigned)
