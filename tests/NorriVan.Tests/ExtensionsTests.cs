@@ -6,7 +6,10 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 using NorriVan.Core.Extensions;
+using NorriVan.Core.Presentation;
+using NorriVan.DirectWin32;
 using Xunit;
 
 namespace NorriVan.Tests
@@ -116,6 +119,23 @@ namespace NorriVan.Tests
             Marshal.Copy(data.Scan0, result, 0, result.Length);
             bitmap.UnlockBits(data);
             return result;
+        }
+
+        private class MouseForm : BaseForm
+        {
+            public void Send(Message message) { WndProc(ref message); }
+        }
+
+        [Fact]
+        public void MouseMessages_ReadNegativeCoordinates()
+        {
+            var lParam = (IntPtr)((-7 << 16) | (-5 & 0xFFFF));
+            var message = Message.Create(IntPtr.Zero, (int)Messages.WM_LBUTTONDOWN, IntPtr.Zero, lParam);
+            Assert.Equal(new Point(-5, -7), message.Point());
+
+            var seen = new List<int>();
+            new MouseForm { OnMouseDown = (button, x, y) => seen.AddRange(new[] { button, x, y }) }.Send(message);
+            Assert.Equal(new[] { 1, -5, -7 }, seen);
         }
 
         [Fact]

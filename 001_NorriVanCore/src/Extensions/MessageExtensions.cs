@@ -5,12 +5,12 @@ using NorriVan.DirectWin32;
 namespace NorriVan.Core.Extensions {
     public static class MessageExtensions {
         /// <summary>
-        /// X comes from Unmanaged.LowWord and Y from Unmanaged.HighWord of LParam.
+        /// X comes from Unmanaged.LowWord and Y from Unmanaged.HighWord of LParam, read as signed 16 bits.
         /// </summary>
         public static Point Point(this Message message) {
             return new Point {
-                X = Unmanaged.LowWord((int)message.LParam),
-                Y = Unmanaged.HighWord((int)message.LParam)
+                X = (short)Unmanaged.LowWord((int)message.LParam),
+                Y = (short)Unmanaged.HighWord((int)message.LParam)
             };
         }
     }

@@ -153,13 +153,13 @@ namespace NorriVan.Core.Presentation {
 		}
 
 		private static int LowWord(IntPtr value) {
-			// Masked to 16 bits, so negative coordinates on multi-monitor setups come out as large
-			// positive values: -1 gives 65535.
-			return (int) value & 0xFFFF;
+			// Read as signed 16 bits, so negative coordinates on multi-monitor setups stay negative:
+			// 65535 gives -1.
+			return (short) ((int) value & 0xFFFF);
 		}
 
 		private static int HighWord(IntPtr value) {
-			return ((int) value >> 16) & 0xFFFF;
+			return (short) (((int) value >> 16) & 0xFFFF);
 		}
 
 		[PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
