@@ -80,9 +80,9 @@ namespace NorriVan.DirectWin32
             }
             set
             {
-                // The assigned value is ignored: setting true or false both send SC_MINIMIZE, and
-                // the call blocks until the window handles the message.
-                Unmanaged.SendMessage(handle, (uint)(Messages.WM_SYSCOMMAND), (nint)Messages.SC_MINIMIZE, IntPtr.Zero);
+                // Setting true sends SC_MINIMIZE and false SC_RESTORE; the call blocks until the
+                // window handles the message.
+                Unmanaged.SendMessage(handle, (uint)(Messages.WM_SYSCOMMAND), (nint)(value ? Messages.SC_MINIMIZE : Messages.SC_RESTORE), IntPtr.Zero);
             }
         }
 
@@ -98,8 +98,8 @@ namespace NorriVan.DirectWin32
             }
             set
             {
-                // The assigned value is ignored here too: any assignment sends SC_MAXIMIZE.
-                Unmanaged.SendMessage(handle, (uint)(Messages.WM_SYSCOMMAND), (nint)Messages.SC_MAXIMIZE, IntPtr.Zero);
+                // Setting true sends SC_MAXIMIZE and false SC_RESTORE.
+                Unmanaged.SendMessage(handle, (uint)(Messages.WM_SYSCOMMAND), (nint)(value ? Messages.SC_MAXIMIZE : Messages.SC_RESTORE), IntPtr.Zero);
             }
         }
 
