@@ -24,6 +24,29 @@ namespace NorriVan.Tests
                 Assert.True(values[i] >= values[i - 1]);
         }
 
+        private class Step : IAnimatable
+        {
+            public Func<bool> Run;
+            public int Updates;
+            public bool Update(long currentTime) { Updates++; return Run(); }
+        }
+
+        [Fact]
+        public void Update_LetsAnAnimationRemoveAnotherMidFrame()
+        {
+            // The first finishes, the third removes the second, already updated in this frame.
+            var removed = new Step { Run = () => false };
+            var remover = new Step { Run = () => { Controller.Remove(removed); return false; } };
+            foreach (var x in new[] { new Step { Run = () => true }, removed, remover })
+                Controller.Add(x);
+            Controller.Update();
+            var seen = new[] { removed.Updates, remover.Updates };
+            Controller.Update();
+            Controller.Remove(remover);
+            Assert.Equal(seen[0], removed.Updates);
+            Assert.True(remover.Updates > seen[1]);
+        }
+
         [Fact]
         public void Update_FollowsEachCurve()
         {

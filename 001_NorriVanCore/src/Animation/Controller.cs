@@ -102,11 +102,14 @@ namespace NorriVan.Core.Animation
                 if (!spinLock.IsHeldByCurrentThread)
                     spinLock.Enter(ref lockTaken);
                 long currentTime = Controller.PerformanceCounter;
-                // One timestamp for all animations keeps them in step within a frame.
-                animations.RemoveAll((x) =>
+                // One timestamp for all animations keeps them in step within a frame. A copy is
+                // walked, so an Update or listener may Add or Remove animations meanwhile; one
+                // removed before its turn is not updated.
+                foreach (IAnimatable x in animations.ToArray())
                 {
-                    return x.Update(currentTime);
-                });
+                    if (animations.Contains(x) && x.Update(currentTime))
+                        animations.Remove(x);
+                }
             }
             finally
             {
