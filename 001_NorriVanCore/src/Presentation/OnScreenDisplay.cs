@@ -27,7 +27,9 @@ namespace NorriVan.Core.Presentation
 		private Action action;
 		private bool ready;
 		private Animatable<float> timeoutAnimation;
+		private Animatable<float> fadeAnimation;
 		private bool visible;
+		private bool hiding;
 
 		private OnScreenDisplay()
 		{
@@ -47,10 +49,13 @@ namespace NorriVan.Core.Presentation
 			selector.Message = message;
 			action = clickAction;
 
-			// When a message is already showing, only its text and click action change; position,
-			// animation and the pending hide timer are left as they are.
-			if (visible) return;
+			// When a message is already showing or fading in, only its text and click action change;
+			// position, animation and the pending hide timer are left as they are. One that is
+			// fading out is shown again from the start.
+			if (visible && !hiding) return;
+			fadeAnimation?.CancelAnimation();
 			visible = true;
+			hiding = false;
 			// StartHideProcess does nothing until the fade-in finishes.
 			ready = false;
 
@@ -63,7 +68,7 @@ namespace NorriVan.Core.Presentation
 			selector.Position = new Point(position.X, position.Y - 48);
 			selector.MakeTopMost();
 
-			var a = new Animatable<float>
+			fadeAnimation = new Animatable<float>
 				{
 					OnValueChanged = UpdateAnimation, OnFinish = () =>
 						{
@@ -72,7 +77,7 @@ namespace NorriVan.Core.Presentation
 							StartHideProcess(5000);
 						}
 				};
-			a.Animate(0, 1, AnimationType.EaseInOutQuint, 500);
+			fadeAnimation.Animate(0, 1, AnimationType.EaseInOutQuint, 500);
 		}
 
 		private void UpdateAnimation(float value)
@@ -104,7 +109,12 @@ namespace NorriVan.Core.Presentation
 		{
 			if (!visible) return;
 
+			// The pending hide timer and a running fade stop here, so neither acts on a later
+			// message.
+			CancelHideProcess();
+			fadeAnimation.CancelAnimation();
 			ready = false;
+			hiding = true;
 			Action finishAction = () =>
 				{
 					selector.Alpha = 0;
@@ -119,7 +129,7 @@ namespace NorriVan.Core.Presentation
 				return;
 			}
 
-			var a = new Animatable<float>
+			fadeAnimation = new Animatable<float>
 				{
 					OnValueChanged = (value) => UpdateAnimation(value), OnFinish = () =>
 						{
@@ -127,7 +137,7 @@ namespace NorriVan.Core.Presentation
 							finishAction();
 						}
 				};
-			a.Animate(1, 0, AnimationType.EaseInOutQuint, 500);
+			fadeAnimation.Animate(1, 0, AnimationType.EaseInOutQuint, 500);
 		}
 
 		public void HideImmediately()
