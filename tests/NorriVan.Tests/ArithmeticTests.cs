@@ -22,6 +22,8 @@ namespace NorriVan.Tests
             Assert.Equal(2.5f, Arithmetic<float, int, float>.Add(0.5f, 2));
             Assert.Equal(44, Arithmetic<byte, byte, byte>.Add(200, 100));
             Assert.Equal(3000000000f, Arithmetic<uint, float, float>.Multiply(3000000000u, 1f));
+            Assert.Equal(5000000001L, Arithmetic<int, long, long>.Add(1, 5000000000L));
+            Assert.Equal((object)3, Arithmetic<int, int, object>.Add(1, 2));
         }
 
         [Fact]
@@ -51,6 +53,7 @@ namespace NorriVan.Tests
             Assert.Equal(6f, v.Y);
             Assert.Equal(3f, Arithmetic<Vector, float, Vector>.Multiply(v, 0.5f).Y);
             Assert.Throws<NotSupportedException>(() => Arithmetic<Vector, Vector, Vector>.Subtract);
+            Assert.Equal(4, Arithmetic<decimal, decimal, int>.Add(1.5m, 2.5m));
         }
     }
 }

@@ -316,9 +316,15 @@ namespace NorriVan.Core.Generic
                 }
                 else if (!typeof(RESULT).IsAssignableFrom(methodInfo.ReturnType))
                 {
+                    // Convert.ChangeType takes the result boxed and gives an object, unboxed to RESULT.
+                    if (methodInfo.ReturnType.IsValueType)
+                    {
+                        ilGenerator.Emit(OpCodes.Box, methodInfo.ReturnType);
+                    }
                     ilGenerator.Emit(OpCodes.Ldtoken, typeof(RESULT));
                     ilGenerator.EmitCall(OpCodes.Call, typeof(Type).GetMethod("GetTypeFromHandle", new Type[] { typeof(RuntimeTypeHandle) }), null);
                     ilGenerator.EmitCall(OpCodes.Call, typeof(Convert).GetMethod("ChangeType", new Type[] { typeof(object), typeof(Type) }), null);
+                    ilGenerator.Emit(OpCodes.Unbox_Any, typeof(RESULT));
                 }
             }
 
@@ -404,11 +410,11 @@ namespace NorriVan.Core.Generic
                 }
                 if (type == typeof(short))
                 {
-                    return PrimitiveType.U2;
+                    return PrimitiveType.B16;
                 }
                 if (type == typeof(ushort))
                 {
-                    return PrimitiveType.B16;
+                    return PrimitiveType.U2;
                 }
                 if (type == typeof(byte))
                 {
@@ -439,9 +445,9 @@ namespace NorriVan.Core.Generic
                     case PrimitiveType.B32:
                         return typeof(int);
                     case PrimitiveType.U2:
-                        return typeof(short);
-                    case PrimitiveType.B16:
                         return typeof(ushort);
+                    case PrimitiveType.B16:
+                        return typeof(short);
                     case PrimitiveType.U1:
                         return typeof(byte);
                     case PrimitiveType.B8:
