@@ -6,6 +6,7 @@ namespace NorriVan.Tests
     using System.IO;
     using System.Linq;
     using System.Reflection;
+    using System.Threading;
     using System.Windows.Forms;
 
     using NorriVan.Core.Extensions;
@@ -26,6 +27,17 @@ namespace NorriVan.Tests
             LanguageCenter.CurrentLanguage = language;
             var main = new MainForm();
             main.Show();
+            // The cursor animation moves panelCursor through Invoke from the animation thread, which
+            // waits for this thread: it is served a little after the form is gone, so no Invoke is left
+            // waiting there and holding up every other animation.
+            main.Disposed += (sender, e) =>
+            {
+                for (var i = 0; i < 20; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            };
             return main;
         }
 
