@@ -77,9 +77,9 @@ namespace NorriVan.Core.Presentation {
 		public bool IncludeInPeek {
 			set {
 				if (ExtendedDwmSupport) {
-					// Values 1 and 2 are passed as the attribute; the call is made only when
-					// ExtendedDwmSupport is set.
-					var policy = value ? 1 : 2;
+					// The attribute excludes the window from peek when TRUE; the call is made only
+					// when ExtendedDwmSupport is set.
+					var policy = value ? 0 : 1;
 					Unmanaged.DwmSetWindowAttribute(Handle, (uint) DwmWindowAttribute.DWMWA_EXCLUDED_FROM_PEEK, ref policy, 4);
 				}
 			}
@@ -88,7 +88,7 @@ namespace NorriVan.Core.Presentation {
 		public bool AllowPeek {
 			set {
 				if (ExtendedDwmSupport) {
-					var policy = value ? 1 : 2;
+					var policy = value ? 0 : 1;
 					Unmanaged.DwmSetWindowAttribute(Handle, (uint) DwmWindowAttribute.DWMWA_DISALLOW_PEEK, ref policy, 4);
 				}
 			}
