@@ -9,8 +9,8 @@ namespace NorriVan.Core.Extensions {
         /// </summary>
         public static Point Point(this Message message) {
             return new Point {
-                X = (short)Unmanaged.LowWord((int)message.LParam),
-                Y = (short)Unmanaged.HighWord((int)message.LParam)
+                X = (short)Unmanaged.LowWord((int)(long)message.LParam),
+                Y = (short)Unmanaged.HighWord((int)(long)message.LParam)
             };
         }
     }

@@ -155,11 +155,11 @@ namespace NorriVan.Core.Presentation {
 		private static int LowWord(IntPtr value) {
 			// Read as signed 16 bits, so negative coordinates on multi-monitor setups stay negative:
 			// 65535 gives -1.
-			return (short) ((int) value & 0xFFFF);
+			return (short) ((int) (long) value & 0xFFFF);
 		}
 
 		private static int HighWord(IntPtr value) {
-			return (short) (((int) value >> 16) & 0xFFFF);
+			return (short) (((int) (long) value >> 16) & 0xFFFF);
 		}
 
 		[PermissionSet(SecurityAction.Demand, Name = "FullTrust")]
@@ -222,8 +222,9 @@ namespace NorriVan.Core.Presentation {
 					}
 				case Messages.WM_MOUSEWHEEL: {
 						// The wheel delta is the signed high word of WParam, for example 120 for
-						// one notch away from the user.
-						OnMouseWheel?.Invoke((int) m.WParam >> 16, 0, 0);
+						// one notch away from the user. WParam goes through long, as a 64-bit
+						// WParam toward the user exceeds the int range.
+						OnMouseWheel?.Invoke((int) (long) m.WParam >> 16, 0, 0);
 						break;
 					}
 				case Messages.WM_KEYDOWN: {

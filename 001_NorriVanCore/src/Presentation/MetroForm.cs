@@ -117,7 +117,7 @@ namespace NorriVan.Core.Presentation
         {
             // The point comes in screen coordinates, so each zone below is converted with
             // RectangleToScreen before the test.
-            Point point = new Point((short)Unmanaged.LowWord((int)lparam), (short)Unmanaged.HighWord((int)lparam));
+            Point point = new Point((short)Unmanaged.LowWord((int)(long)lparam), (short)Unmanaged.HighWord((int)(long)lparam));
 
             // Top-Left
             Rectangle topLeftCorner = RectangleToScreen(new Rectangle(0, 0, this.margins.cxLeftWidth, this.margins.cxLeftWidth));
