@@ -10,7 +10,7 @@ namespace NorriVan.Core.Extensions {
         /// written back as 30,20,10,40, swapping the first and third bytes.
         /// </summary>
         public static Bitmap SwapChannels(this Bitmap bitmap) {
-            var data = bitmap.LockBits(new Rectangle(Point.Empty, bitmap.Size), ImageLockMode.WriteOnly, bitmap.PixelFormat);
+            var data = bitmap.LockBits(new Rectangle(Point.Empty, bitmap.Size), ImageLockMode.ReadWrite, bitmap.PixelFormat);
             try {
                 for (var y = 0; y < data.Height; y++) {
                     // Each row starts at Stride*y, because rows can be padded past Width*4 bytes.
