@@ -340,9 +340,16 @@ namespace NorriVan.Core.Presentation
             set
             {
                 this.internalResizeDirection = value;
-                // Each assignment resets the form's cursor to the arrow, and MouseMove assigns
-                // this on every move.
-                this.Cursor = Cursors.Default;
+                // Each assignment shows the resize cursor of the edge or corner, or the arrow
+                // elsewhere; MouseMove assigns this on every move.
+                switch (value)
+                {
+                    case NonClientHitTestAreas.HTTOPLEFT: case NonClientHitTestAreas.HTBOTTOMRIGHT: this.Cursor = Cursors.SizeNWSE; break;
+                    case NonClientHitTestAreas.HTTOPRIGHT: case NonClientHitTestAreas.HTBOTTOMLEFT: this.Cursor = Cursors.SizeNESW; break;
+                    case NonClientHitTestAreas.HTLEFT: case NonClientHitTestAreas.HTRIGHT: this.Cursor = Cursors.SizeWE; break;
+                    case NonClientHitTestAreas.HTTOP: case NonClientHitTestAreas.HTBOTTOM: this.Cursor = Cursors.SizeNS; break;
+                    default: this.Cursor = Cursors.Default; break;
+                }
             }
         }
 
