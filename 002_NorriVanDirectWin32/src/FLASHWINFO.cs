@@ -5,10 +5,10 @@ namespace NorriVan.DirectWin32
 {
     #region FLASHWINFO
     /// <summary>
-    /// Pack 4 fixes field alignment for interop; cbSize must be set to the marshalled size of this
-    /// struct before the struct is passed.
+    /// Natural alignment puts hwnd at pointer alignment, as the native struct has it; cbSize must
+    /// be set to the marshalled size of this struct before the struct is passed.
     /// </summary>
-    [StructLayout(LayoutKind.Sequential, Pack = 4)]
+    [StructLayout(LayoutKind.Sequential)]
     public struct FLASHWINFO
     {
         /// <summary>

@@ -139,6 +139,13 @@ namespace NorriVan.Tests
         }
 
         [Fact]
+        public void FlashInfo_HasTheNativeLayout()
+        {
+            Assert.Equal(IntPtr.Size, (int)Marshal.OffsetOf(typeof(FLASHWINFO), "hwnd"));
+            Assert.Equal(IntPtr.Size == 8 ? 32 : 20, Marshal.SizeOf(typeof(FLASHWINFO)));
+        }
+
+        [Fact]
         public void IntsAndTypes()
         {
             Assert.Equal(new[] { 0, 1, 2 }, 3.Times());
