@@ -100,6 +100,8 @@ namespace NorriVan.Tests
         {
             try
             {
+                // After the settings are loaded, which loads the language file beside the program.
+                _ = MainForm.Configuration;
                 LanguageCenter.FileName = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "DeskPose.lang");
                 var texts = new HashSet<string>();
                 using (var main = Ui.Start())

@@ -178,9 +178,10 @@ namespace NorriVan.Tests
         {
             try
             {
-                LanguageCenter.FileName = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "DeskPose.lang");
+                // After the settings are loaded, which loads the language file beside the program.
                 Input.Hotkeys.Clear();
                 Input.Hotkeys.Add(new HotkeyInformation { Key = "F1", ActivationCommand = "applylayout 15" });
+                LanguageCenter.FileName = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "DeskPose.lang");
                 using (var main = Ui.Start("es"))
                 {
                     var page = main.Open("labelKeyboard");
