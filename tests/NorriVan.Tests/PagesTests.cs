@@ -33,7 +33,7 @@ namespace NorriVan.Tests
                 input.Hotkeys.Add(new HotkeyInformation { Key = "F1", Modifiers = "Control|Alt", ActivationCommand = "applylayout 3", DeactivationCommand = "rollbackeffect", KeepActiveWithModifiers = true });
                 input.Hotkeys.Add(new HotkeyInformation { Key = "F2", Modifiers = "None", ActivationCommand = "bogus", DeactivationCommand = "None", AllowPassThrough = true });
                 input.ActiveCorners.Clear();
-                input.ActiveCorners.Add(new ActiveCornerInformation { Corner = "BottomRight", ActivationCommand = "launcheffect expose", DeactivationCommand = "commitefect" });
+                input.ActiveCorners.Add(new ActiveCornerInformation { Corner = "BottomRight", ActivationCommand = "launcheffect expose", DeactivationCommand = "commiteffect" });
                 input.ActiveCorners.Add(new ActiveCornerInformation { Corner = "TopLeft", ActivationCommand = "None", DeactivationCommand = "None" });
                 input.CornerSensibility = 17;
                 input.ActivationTimeout = 300;
@@ -137,7 +137,7 @@ namespace NorriVan.Tests
                     page.Find<ComboBox>(name + "Action").SelectedIndex = 2;
                     page.Find<ComboBox>(name + "Release").SelectedIndex = 1;
                     var corner = Assert.Single(Input.ActiveCorners, c => c.Corner == char.ToUpper(name[0]) + name.Substring(1));
-                    Assert.Equal("applylayout 0 commitefect", $"{corner.ActivationCommand} {corner.DeactivationCommand}");
+                    Assert.Equal("applylayout 0 commiteffect", $"{corner.ActivationCommand} {corner.DeactivationCommand}");
                     main.AssertChanged();
                 }
 

@@ -63,7 +63,7 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 		public Dictionary<string, string> CommitActions = new Dictionary<string, string>
         {
             {"" , "None"},
-            {"commitefect" , "Commit effect"},
+            {"commiteffect" , "Commit effect"},
             {"rollbackeffect" , "Rollback effect"},
         };
 
