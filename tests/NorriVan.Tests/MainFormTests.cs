@@ -9,8 +9,11 @@ namespace NorriVan.Tests
     using System.Threading;
     using System.Windows.Forms;
 
+    using Microsoft.Win32;
+
     using NorriVan.Core.Extensions;
     using NorriVan.Core.I18n;
+    using NorriVan.DeskPose.NXT.Configuration;
     using NorriVan.DeskPose.NXT.ConfigurationUtility;
 
     using Xunit;
@@ -92,6 +95,24 @@ namespace NorriVan.Tests
                 Assert.False(main.Controls["acceptButton"].Enabled);
                 MainForm.Duty();
                 main.AssertChanged();
+
+                // Accepting saves, applies the start with Windows choice as the close prompt does, and clears the mark.
+                var startWithWindows = MainForm.Configuration.StartWithWindows;
+                const string Run = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run";
+                Registry.CurrentUser.CreateSubKey(Run).Dispose();
+                foreach (var start in new[] { true, false })
+                {
+                    TestSettingsFolder.DeleteFile();
+                    MainForm.Configuration.StartWithWindows = start;
+                    MainForm.Duty();
+                    main.Controls["acceptButton"].Raise("OnClick", EventArgs.Empty);
+                    Assert.False(main.Controls["acceptButton"].Enabled);
+                    Assert.Equal(start, new ConfigurationParameters(false).StartWithWindows);
+                    using (var run = Registry.CurrentUser.OpenSubKey(Run))
+                        Assert.Equal(start, run.GetValue("DeskPoseNXT") != null);
+                }
+
+                MainForm.Configuration.StartWithWindows = startWithWindows;
             }
         }
 

@@ -253,7 +253,11 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 
 		private void acceptButton_Click(object sender, EventArgs e)
 		{
+			// Saves as the close prompt does, and clears the unsaved mark.
 			Configuration.Save();
+			HandleAutostart();
+			RestartHost();
+			acceptButton.Enabled = false;
 		}
 
 		private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
