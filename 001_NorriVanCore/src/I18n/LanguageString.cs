@@ -71,8 +71,9 @@ namespace NorriVan.Core.I18n
             }
 
             StringTranslationOptions options = StringTranslationOptions.None;
-            // Lines inside the block are trimmed; the block ends only at a line reading "}".
-            while ((line = reader.ReadLine().Trim()) != "}")
+            // Lines inside the block are trimmed; the block ends only at a line reading "}", and the
+            // file must not end before it.
+            while ((line = reader.ReadLine()?.Trim() ?? throw new Exception("Invalid language file format. Expecting } character.")) != "}")
             {
                 if (!string.IsNullOrEmpty(line))
                 {
