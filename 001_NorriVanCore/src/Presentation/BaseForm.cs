@@ -222,9 +222,8 @@ namespace NorriVan.Core.Presentation {
 					}
 				case Messages.WM_MOUSEWHEEL: {
 						// The wheel delta is the signed high word of WParam, for example 120 for
-						// one notch away from the user. WParam goes through long, as a 64-bit
-						// WParam toward the user exceeds the int range.
-						OnMouseWheel?.Invoke((int) (long) m.WParam >> 16, 0, 0);
+						// one notch away from the user.
+						OnMouseWheel?.Invoke(HighWord(m.WParam), 0, 0);
 						break;
 					}
 				case Messages.WM_KEYDOWN: {
