@@ -38,7 +38,7 @@ namespace NorriVan.CubeDesktop.ConfigurationUtility
                 MainForm.Configuration.ControlSubsystem.EnableAutoStick = this.cbAutoStick.Checked;
                 MainForm.Configuration.ControlSubsystem.EnableUserInterface = this.cbUserInterface.Checked;
                 MainForm.Configuration.ControlSubsystem.EnableMovementCorrection = this.cbCorrection.Checked;
-                MainForm.Duty();
+                MainForm.MarkDirty();
             }
         }
     }

@@ -35,7 +35,7 @@ namespace NorriVan.CubeDesktop.ConfigurationUtility
                 MainForm.Configuration.EnableReflection = this.cbReflection.Checked;
                 MainForm.Configuration.EnableAntialiasing = this.cbAntialiasing.Checked;
                 MainForm.Configuration.EnableLighting = this.cbLighting.Checked;
-                MainForm.Duty();
+                MainForm.MarkDirty();
             }
         }
     }

@@ -51,7 +51,7 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 					corner.ActivationCommand = action;
 					corner.DeactivationCommand = SelectedKey(releaseBoxes[i], MainForm.Instance.CommitActions);
 				}
-				MainForm.Duty();
+				MainForm.MarkDirty();
 			}
 		}
 
@@ -62,7 +62,7 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 				var input = MainForm.Configuration.InputSubsystem;
 				input.CornerSensibility = (int)sensibilityBox.Value;
 				MainForm.Configuration.InputSubsystem = input;
-				MainForm.Duty();
+				MainForm.MarkDirty();
 			}
 		}
 	}

@@ -72,7 +72,7 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 			{
 				change(hotkey);
 				ShowRow(hotkeyList.SelectedItems[0]);
-				MainForm.Duty();
+				MainForm.MarkDirty();
 			}
 		}
 
@@ -118,7 +118,7 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 			var item = AddRow(hotkey);
 			item.Selected = true;
 			item.EnsureVisible();
-			MainForm.Duty();
+			MainForm.MarkDirty();
 		}
 
 		private void removeButton_Click(object sender, EventArgs e)
@@ -133,7 +133,7 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 					hotkeyList.Items[Math.Min(index, hotkeyList.Items.Count - 1)].Selected = true;
 				else
 					ShowHotkey();
-				MainForm.Duty();
+				MainForm.MarkDirty();
 			}
 		}
 	}

@@ -245,7 +245,7 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 			SelectOption(10);
 		}
 
-		public static void Duty()
+		public static void MarkDirty()
 		{
 			// An enabled acceptButton marks unsaved changes and makes closing ask to save.
 			Instance.acceptButton.Enabled = true;

@@ -37,7 +37,7 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 			{
 				MainForm.Configuration.StartWithWindows = cbStartWithWindows.Checked;
 				MainForm.Configuration.ShowTrayIcon = cbShowTrayIcon.Checked;
-				MainForm.Duty();
+				MainForm.MarkDirty();
 			}
 		}
 
@@ -48,7 +48,7 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 				var input = MainForm.Configuration.InputSubsystem;
 				input.ActivationTimeout = (int)timeoutBox.Value;
 				MainForm.Configuration.InputSubsystem = input;
-				MainForm.Duty();
+				MainForm.MarkDirty();
 			}
 		}
 	}

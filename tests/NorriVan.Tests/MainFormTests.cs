@@ -93,7 +93,7 @@ namespace NorriVan.Tests
                 }
 
                 Assert.False(main.Controls["acceptButton"].Enabled);
-                MainForm.Duty();
+                MainForm.MarkDirty();
                 main.AssertChanged();
 
                 // Accepting saves, applies the start with Windows choice as the close prompt does, and clears the mark.
@@ -104,7 +104,7 @@ namespace NorriVan.Tests
                 {
                     TestSettingsFolder.DeleteFile();
                     MainForm.Configuration.StartWithWindows = start;
-                    MainForm.Duty();
+                    MainForm.MarkDirty();
                     main.Controls["acceptButton"].Raise("OnClick", EventArgs.Empty);
                     Assert.False(main.Controls["acceptButton"].Enabled);
                     Assert.Equal(start, new ConfigurationParameters(false).StartWithWindows);
