@@ -318,7 +318,7 @@ namespace NorriVan.Core.Presentation {
 			Unmanaged.SetForegroundWindow(Handle);
 		}
 
-		public void BrintToFrontAndClick(Point position) {
+		public void BringToFrontAndClick(Point position) {
 			// -1 is HWND_TOPMOST, so the window stays above non-topmost windows after this call.
 			var topMost = new IntPtr(-1);
 
