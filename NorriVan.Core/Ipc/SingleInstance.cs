@@ -24,10 +24,9 @@ namespace NorriVan.Core.Ipc {
 		private class MessageHandler : NativeWindow {
 
 			/// <summary>
-			/// Parent -3 (HWND_MESSAGE) makes this a message-only window, invisible and not
-			/// enumerated.
+			/// Parent HWND_MESSAGE makes this a message-only window, invisible and not enumerated.
 			/// </summary>
-			private static readonly IntPtr HwndMessage = new IntPtr(-3);
+			private static readonly IntPtr HwndMessage = (IntPtr) SpecialWindowHandles.HWND_MESSAGE;
 
 			public MessageHandler() {
 

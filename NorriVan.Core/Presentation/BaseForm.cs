@@ -319,10 +319,8 @@ namespace NorriVan.Core.Presentation {
 		}
 
 		public void BringToFrontAndClick(Point position) {
-			// -1 is HWND_TOPMOST, so the window stays above non-topmost windows after this call.
-			var topMost = new IntPtr(-1);
-
-			Unmanaged.SetWindowPos(Handle, topMost, position.X, position.Y, 0, 0, SetWindowPosFlags.SWP_NOSIZE);
+			// Topmost, so the window stays above non-topmost windows after this call.
+			Unmanaged.SetWindowPos(Handle, (IntPtr) SpecialWindowHandles.HWND_TOPMOST, position.X, position.Y, 0, 0, SetWindowPosFlags.SWP_NOSIZE);
 			Unmanaged.SetForegroundWindowInternal(Handle);
 
 			//	Give the window a chance to Process the messages

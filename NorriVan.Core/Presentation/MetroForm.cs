@@ -322,10 +322,10 @@ namespace NorriVan.Core.Presentation
         #region Properties
 
         /// <summary>
-        /// -1 is HWND_TOPMOST, and the flags keep position and size, so the zeros are ignored.
+        /// The flags keep position and size, so the zeros are ignored.
         /// Assigning false does nothing, so once set the form stays topmost.
         /// </summary>
-        public bool AlwaysOnTop { set { if (value) { Unmanaged.SetWindowPos(this.Handle, new IntPtr(-1), 0, 0, 0, 0, SetWindowPosFlags.SWP_NOSIZE | SetWindowPosFlags.SWP_NOMOVE); } } }
+        public bool AlwaysOnTop { set { if (value) { Unmanaged.SetWindowPos(this.Handle, (IntPtr)SpecialWindowHandles.HWND_TOPMOST, 0, 0, 0, 0, SetWindowPosFlags.SWP_NOSIZE | SetWindowPosFlags.SWP_NOMOVE); } } }
 
         /// <summary>
         /// Privare properties to check the resize position of the Form and looks the cursor.

@@ -13,6 +13,7 @@ using NorriVan.Core.Animation;
 using NorriVan.Core.Extensions;
 using NorriVan.Core.I18n;
 using NorriVan.Core.Presentation;
+using NorriVan.DirectWin32;
 
 namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 {
@@ -282,11 +283,10 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 			{
 				// A parent of HWND_MESSAGE makes FindWindowEx search only message-only windows, so
 				// the title must match the main program's hidden message window.
-				IntPtr thisDesktop = new IntPtr(-3); //HWND_MESSAGE
 				var windowTitle = "NorriVan.DeskPose.MessageHandler";
 				var messageType = "NorriVan.DeskPose.IPCMessage";
 
-				var handle = FindWindowEx(thisDesktop, IntPtr.Zero, null, windowTitle);
+				var handle = FindWindowEx((IntPtr)SpecialWindowHandles.HWND_MESSAGE, IntPtr.Zero, null, windowTitle);
 				// RegisterWindowMessage returns the same id for the same string in every process,
 				// and returns 0 on failure.
 				var message = RegisterWindowMessage(messageType);
