@@ -22,7 +22,7 @@ namespace NorriVan.Core.Presentation
 
 		#endregion
 
-		private readonly OnScreenDisplayForm selector;
+		private readonly OnScreenDisplayForm form;
 		private Point position;
 		private Action action;
 		private bool ready;
@@ -33,7 +33,7 @@ namespace NorriVan.Core.Presentation
 
 		private OnScreenDisplay()
 		{
-			selector = new OnScreenDisplayForm();
+			form = new OnScreenDisplayForm();
 		}
 
 		public void ForcedInitialization()
@@ -46,7 +46,7 @@ namespace NorriVan.Core.Presentation
 
 		public void Show(string message, Action clickAction = null)
 		{
-			selector.Message = message;
+			form.Message = message;
 			action = clickAction;
 
 			// When a message is already showing or fading in, only its text and click action change;
@@ -60,13 +60,13 @@ namespace NorriVan.Core.Presentation
 			ready = false;
 
 			Rectangle bounds = Screen.PrimaryScreen.Bounds;
-			position = new Point(bounds.Left + (bounds.Width - selector.Width)/2,
-			                     bounds.Top + (bounds.Height - selector.Height)/2);
+			position = new Point(bounds.Left + (bounds.Width - form.Width)/2,
+			                     bounds.Top + (bounds.Height - form.Height)/2);
 
-			selector.Update();
-			selector.Alpha = 0;
-			selector.Position = new Point(position.X, position.Y - 48);
-			selector.MakeTopMost();
+			form.Update();
+			form.Alpha = 0;
+			form.Position = new Point(position.X, position.Y - 48);
+			form.MakeTopMost();
 
 			fadeAnimation = new Animatable<float>
 				{
@@ -84,8 +84,8 @@ namespace NorriVan.Core.Presentation
 		{
 			// The offset shrinks from 48 px to 0 as value rises. At value 0.5 the form sits 24 px
 			// above centre with alpha 64.
-			selector.Position = new Point(position.X, position.Y - (int)(48 * (1 - value)));
-			selector.Alpha = (int)(value * 128);
+			form.Position = new Point(position.X, position.Y - (int)(48 * (1 - value)));
+			form.Alpha = (int)(value * 128);
 		}
 
 		public void CancelHideProcess()
@@ -117,9 +117,9 @@ namespace NorriVan.Core.Presentation
 			hiding = true;
 			Action finishAction = () =>
 				{
-					selector.Alpha = 0;
+					form.Alpha = 0;
 					// The form is parked off-screen rather than closed, so it can be reused.
-					selector.Position = new Point(-25000, -25000);
+					form.Position = new Point(-25000, -25000);
 					visible = false;
 				};
 
