@@ -300,10 +300,10 @@ namespace NorriVan.Core.Animation
         private AnimationFunction animationFunction = Animatable<T>.Linear;
 
         /// <summary>
-        /// The first call only stores values; with needsInitialization it jumps straight to value2
+        /// The first call only stores values; with needsInitialization it jumps straight to target
         /// without animating, so a fresh property shows its first target at once.
         /// </summary>
-        public void Animate(T value1, T value2, Descriptor descriptor, bool needsInitialization = false)
+        public void Animate(T start, T target, Descriptor descriptor, bool needsInitialization = false)
         {
             if (!initialized)
             {
@@ -311,16 +311,16 @@ namespace NorriVan.Core.Animation
                 if (needsInitialization)
                 {
                     startValue = default(T);
-                    currentValue = value2;
-                    endValue = value2;
+                    currentValue = target;
+                    endValue = target;
                     this.descriptor = descriptor;
                     return;
                 }
                 else
                 {
                     startValue = default(T);
-                    currentValue = value1;
-                    endValue = value2;
+                    currentValue = start;
+                    endValue = target;
                     this.descriptor = descriptor;
                 }
             }
@@ -332,8 +332,8 @@ namespace NorriVan.Core.Animation
                 if (this.descriptor.Type != descriptor.Type) startValue = default(T);
 
                 this.descriptor = descriptor;
-                currentValue = value1;
-                endValue = value2;
+                currentValue = start;
+                endValue = target;
             }
             else
             {
@@ -342,16 +342,16 @@ namespace NorriVan.Core.Animation
                 if (descriptor.Duration == 0)
                 {
                     Controller.Remove(this);
-                    currentValue = value2;
-                    endValue = value2;
+                    currentValue = target;
+                    endValue = target;
                     return;
                 }
 
                 this.descriptor = descriptor;
                 this.AnimationType = descriptor.Type;
 
-                startValue = currentValue = value1;
-                endValue = value2;
+                startValue = currentValue = start;
+                endValue = target;
 
                 startTime = Controller.PerformanceCounter;
                 // Converts milliseconds to counter ticks: 500 ms at a frequency of 10,000,000
@@ -391,24 +391,24 @@ namespace NorriVan.Core.Animation
             this.Animate(currentValue, value, new Descriptor { Type = descriptor.Type, Duration = animationDuration }, true);
         }
 
-        public void Animate(T value1, T value2)
+        public void Animate(T start, T target)
         {
-            this.Animate(value1, value2, this.descriptor, false);
+            this.Animate(start, target, this.descriptor, false);
         }
 
-        public void Animate(T value1, T value2, AnimationType animationType, long animationDuration)
+        public void Animate(T start, T target, AnimationType animationType, long animationDuration)
         {
-            this.Animate(value1, value2, new Descriptor { Type = animationType, Duration = animationDuration }, false);
+            this.Animate(start, target, new Descriptor { Type = animationType, Duration = animationDuration }, false);
         }
 
-        public void Animate(T value1, T value2, AnimationType animationType)
+        public void Animate(T start, T target, AnimationType animationType)
         {
-            this.Animate(value1, value2, new Descriptor { Type = animationType, Duration = descriptor.Duration }, false);
+            this.Animate(start, target, new Descriptor { Type = animationType, Duration = descriptor.Duration }, false);
         }
 
-        public void Animate(T value1, T value2, long animationDuration)
+        public void Animate(T start, T target, long animationDuration)
         {
-            this.Animate(value1, value2, new Descriptor { Type = descriptor.Type, Duration = animationDuration }, false);
+            this.Animate(start, target, new Descriptor { Type = descriptor.Type, Duration = animationDuration }, false);
         }
 
         /// <summary>

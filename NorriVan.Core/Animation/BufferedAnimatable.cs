@@ -3,12 +3,11 @@ using System.Collections.Generic;
 namespace NorriVan.Core.Animation
 {
     /// <summary>
-    /// Float-only form of the buffered spring mode from Animatable, with startValue holding the
-    /// velocity.
+    /// Float-only form of the buffered spring mode from Animatable.
     /// </summary>
     public class BufferedAnimatable : IAnimatable
     {
-        private float startValue;
+        private float velocity;
         private float currentValue, endValue;
         private bool initialized = false;
 
@@ -26,20 +25,20 @@ namespace NorriVan.Core.Animation
             return property.currentValue;
         }
 
-        public void Animate(float value1, float value2)
+        public void Animate(float start, float target)
         {
             // The first call just jumps to the target without animating, keeping velocity at zero.
             if (!initialized)
             {
                 initialized = true;
-                startValue = 0;
-                currentValue = value2;
-                endValue = value2;
+                velocity = 0;
+                currentValue = target;
+                endValue = target;
             }
             else
             {
-                currentValue = value1;
-                endValue = value2;
+                currentValue = start;
+                endValue = target;
 
                 Controller.Add(this);
             }
@@ -54,9 +53,9 @@ namespace NorriVan.Core.Animation
         {
             // With speed 0.03 and friction 0.85, a gap of 100 gives a first step of 3, then 100-3
             // gap gives 2.91 + 2.55 = 5.46.
-            startValue = (endValue - currentValue) * Controller.BufferedSpeed + startValue * Controller.BufferedFriction;
+            velocity = (endValue - currentValue) * Controller.BufferedSpeed + velocity * Controller.BufferedFriction;
             float previousValue = currentValue;
-            currentValue += startValue;
+            currentValue += velocity;
             // A step that no longer moves the value ends the animation on the target.
             if (currentValue != previousValue) return false;
             currentValue = endValue;
