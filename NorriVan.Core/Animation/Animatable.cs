@@ -420,14 +420,14 @@ namespace NorriVan.Core.Animation
             bool finished;
             if (descriptor.Type == AnimationType.Buffered)
             {
-                T endValue_SubCurrentValue = Arithmetic<T, T, T>.Subtract(this.endValue, this.currentValue);
+                T gap = Arithmetic<T, T, T>.Subtract(this.endValue, this.currentValue);
                 // Buffered mode: velocity becomes gap times BufferedSpeed plus old velocity times
                 // BufferedFriction, then is added to the current value.
-                T endValue_SubCurrentValue_MulBufferedSpeed = Arithmetic<T, float, T>.Multiply(endValue_SubCurrentValue, Controller.BufferedSpeed);
+                T acceleration = Arithmetic<T, float, T>.Multiply(gap, Controller.BufferedSpeed);
 
-                T startValue_MulBufferedFriction = Arithmetic<T, float, T>.Multiply(this.startValue, Controller.BufferedFriction);
+                T dampedVelocity = Arithmetic<T, float, T>.Multiply(this.startValue, Controller.BufferedFriction);
 
-                startValue = Arithmetic<T, T, T>.Add(endValue_SubCurrentValue_MulBufferedSpeed, startValue_MulBufferedFriction);
+                startValue = Arithmetic<T, T, T>.Add(acceleration, dampedVelocity);
 
                 T previousValue = this.currentValue;
                 this.currentValue = Arithmetic<T, T, T>.Add(currentValue, startValue);
