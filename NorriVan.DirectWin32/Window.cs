@@ -161,8 +161,7 @@ namespace NorriVan.DirectWin32
             get
             {
                 Rectangle rect = Rect;
-                Point location = new Point(rect.Left, rect.Top);
-                return location;
+                return new Point(rect.Left, rect.Top);
             }
         }
 
@@ -177,8 +176,7 @@ namespace NorriVan.DirectWin32
                 Rectangle rect = Rect;
                 // Width and height are edge differences, e.g. Left 100 and Right 400 give a width
                 // of 300.
-                Size size = new Size(rect.Right - rect.Left, rect.Bottom - rect.Top);
-                return size;
+                return new Size(rect.Right - rect.Left, rect.Bottom - rect.Top);
             }
         }
 
@@ -190,9 +188,7 @@ namespace NorriVan.DirectWin32
         {
             get
             {
-                var styleInt = Unmanaged.GetWindowLongPtr(handle, (int)WindowLongIndexFlags.GWL_STYLE);
-                var style = (uint)((long)styleInt & uint.MaxValue);
-                return (WindowStyleFlags)style;
+                return (WindowStyleFlags)((long)Unmanaged.GetWindowLongPtr(handle, (int)WindowLongIndexFlags.GWL_STYLE) & uint.MaxValue);
             }
         }
 

@@ -170,9 +170,7 @@ namespace NorriVan.Core.Aero {
             IntPtr extendedBounds   = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(RECT)));
 
             try {
-                IntPtr rtBoundsPtr  = extendedBounds;
-                int rtBoundsLen     = Marshal.SizeOf(typeof(RECT));
-                if (Unmanaged.DwmGetWindowAttribute(handle, (uint) DwmWindowAttribute.DWMWA_EXTENDED_FRAME_BOUNDS, rtBoundsPtr, rtBoundsLen) == 0) {
+                if (Unmanaged.DwmGetWindowAttribute(handle, (uint) DwmWindowAttribute.DWMWA_EXTENDED_FRAME_BOUNDS, extendedBounds, Marshal.SizeOf(typeof(RECT))) == 0) {
                     rtBounds        = (RECT) Marshal.PtrToStructure(extendedBounds, typeof(RECT));
                 }
             } finally {
@@ -208,15 +206,15 @@ namespace NorriVan.Core.Aero {
         protected void CalculateIcon() {
             // This tries the window's small, then big, icons and then its class icons, stopping at
             // the first non-zero handle.
-            iconHandle = (IntPtr) Unmanaged.SendMessage(
+            iconHandle = Unmanaged.SendMessage(
                 handle,
                 (int) Messages.WM_GETICON,
                 (IntPtr) (int) IconType.ICON_SMALL2,
                 IntPtr.Zero
             );
 
-            if (iconHandle == IntPtr.Zero) { iconHandle = (IntPtr) Unmanaged.SendMessage(handle, (int) Messages.WM_GETICON, (IntPtr) (int) IconType.ICON_SMALL, IntPtr.Zero); }
-            if (iconHandle == IntPtr.Zero) { iconHandle = (IntPtr) Unmanaged.SendMessage(handle, (int) Messages.WM_GETICON, (IntPtr) (int) IconType.ICON_BIG, IntPtr.Zero); }
+            if (iconHandle == IntPtr.Zero) { iconHandle = Unmanaged.SendMessage(handle, (int) Messages.WM_GETICON, (IntPtr) (int) IconType.ICON_SMALL, IntPtr.Zero); }
+            if (iconHandle == IntPtr.Zero) { iconHandle = Unmanaged.SendMessage(handle, (int) Messages.WM_GETICON, (IntPtr) (int) IconType.ICON_BIG, IntPtr.Zero); }
             if (iconHandle == IntPtr.Zero) { iconHandle = Unmanaged.GetClassLongPtr(handle, (int) GCLP.GCLP_HICONSM); }
             if (iconHandle == IntPtr.Zero) { iconHandle = Unmanaged.GetClassLongPtr(handle, (int) GCLP.GCLP_HICON); }
 

@@ -358,7 +358,7 @@ namespace NorriVan.Core.Animation
                 // gives 5,000,000 ticks.
                 duration = (descriptor.Duration * Controller.PerformanceFrequency) / 1000;
 
-                differenceValue = Arithmetic<T, T, T>.Subtract((T)endValue, (T)startValue);
+                differenceValue = Arithmetic<T, T, T>.Subtract(endValue, startValue);
             }
 
             // Controller.Add ignores duplicates, so restarting an already running animation just
@@ -450,7 +450,7 @@ namespace NorriVan.Core.Animation
                 }
                 else
                 {
-                    float easingValue = (float)this.animationFunction(0.00, 1.00, (((double)timeElapsed) / ((double)this.duration)));
+                    float easingValue = (float)this.animationFunction(0.00, 1.00, ((double)timeElapsed / this.duration));
                     currentValue = Arithmetic<T, T, T>.Add(startValue, Arithmetic<T, float, T>.Multiply(differenceValue, easingValue));
                     finished = false;
                 }

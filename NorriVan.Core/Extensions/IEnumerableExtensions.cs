@@ -43,8 +43,7 @@ namespace NorriVan.Core.Extensions {
         }
 
         public static IEnumerable<T> Append<T>(this IEnumerable<T> that, T item) {
-            var enumerable = EnumerableFrom(item);
-            return that.Concat(enumerable);
+            return that.Concat(EnumerableFrom(item));
         }
 
         /// <summary>

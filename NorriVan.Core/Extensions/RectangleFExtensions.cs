@@ -46,14 +46,12 @@ namespace NorriVan.Core.Extensions {
                 scaleY = 1;
             }
 
-            var result = new RectangleF {
+            return new RectangleF {
                 X = (source.X - sourceBounds.X) * scaleX + destinationBounds.X,
                 Y = (source.Y - sourceBounds.Y) * scaleY + destinationBounds.Y,
                 Width = source.Width * scaleX,
                 Height = source.Height * scaleY
             };
-
-            return result;
         }
     }
 }

@@ -15,7 +15,7 @@ namespace NorriVan.Core.Extensions {
         }
 
         public static float GetAspectRatio(this Screen screen) {
-            return (float)screen.Bounds.Width / (float)screen.Bounds.Height;
+            return (float)screen.Bounds.Width / screen.Bounds.Height;
         }
     }
 }

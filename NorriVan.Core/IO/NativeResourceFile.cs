@@ -25,9 +25,8 @@ namespace NorriVan.Core.IO {
 		}
 
 		public Stream GetResourceStream(string resourceName) {
-			var bytes = GetResourceBytes(resourceName);
 			// The stream is read-only over the copied bytes.
-			return new MemoryStream(bytes, false);
+			return new MemoryStream(GetResourceBytes(resourceName), false);
 		}
 
 		public byte[] GetResourceBytes(string resourceName) {

@@ -293,11 +293,9 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 
 				if (handle != IntPtr.Zero && message != 0)
 				{
-					IntPtr wParam = new IntPtr(1);
-					IntPtr lParam = IntPtr.Zero;
 					// PostMessage returns without waiting, so closing is never held up by the main
 					// program.
-					PostMessage(handle, message, wParam, lParam);
+					PostMessage(handle, message, new IntPtr(1), IntPtr.Zero);
 				}
 			}
 			catch { }
