@@ -528,7 +528,7 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 			StartPosition = FormStartPosition.CenterScreen;
 			Text = "Form1";
 			FormClosing += MainForm_FormClosing;
-			MouseDown += Form1_MouseDown_1;
+			MouseDown += MainForm_MouseDown;
 			Controls.SetChildIndex(laResizer, 0);
 			Controls.SetChildIndex(labelEffects, 0);
 			Controls.SetChildIndex(labelCorners, 0);

@@ -192,7 +192,7 @@ namespace NorriVan.DeskPose.NXT.ConfigurationUtility
 		[DllImport("user32.dll", CharSet = CharSet.Auto, SetLastError = true)]
 		static extern uint RegisterWindowMessage(string lpString);
 
-		private void Form1_MouseDown_1(object sender, MouseEventArgs e)
+		private void MainForm_MouseDown(object sender, MouseEventArgs e)
         {
         }
 
