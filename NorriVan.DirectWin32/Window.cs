@@ -62,9 +62,9 @@ namespace NorriVan.DirectWin32
             get
             {
                 // Class names are read into the same fixed 260-character buffer.
-                var sbTitle = new StringBuilder(260, 260);
-                Unmanaged.GetClassName(handle, sbTitle, sbTitle.Capacity);
-                return(sbTitle.ToString());
+                var sbClassName = new StringBuilder(260, 260);
+                Unmanaged.GetClassName(handle, sbClassName, sbClassName.Capacity);
+                return(sbClassName.ToString());
             }
         }
 

@@ -105,10 +105,10 @@ namespace NorriVan.Core.Animation
                 // One timestamp for all animations keeps them in step within a frame. A copy is
                 // walked, so an Update or listener may Add or Remove animations meanwhile; one
                 // removed before its turn is not updated.
-                foreach (IAnimatable x in animations.ToArray())
+                foreach (IAnimatable animation in animations.ToArray())
                 {
-                    if (animations.Contains(x) && x.Update(currentTime))
-                        animations.Remove(x);
+                    if (animations.Contains(animation) && animation.Update(currentTime))
+                        animations.Remove(animation);
                 }
             }
             finally

@@ -87,21 +87,21 @@ namespace NorriVan.Core.I18n
                     {
                         // Splitting only at the first '=' lets the text contain '='; "de=a=b"
                         // gives code "de" and text "a=b".
-                        string[] lines = line.Split(new char[] { '=' }, 2);
-                        if (lines.Length != 2)
+                        string[] parts = line.Split(new char[] { '=' }, 2);
+                        if (parts.Length != 2)
                         {
                             throw new Exception("Invalid language file format. A translation must contain a language code and a text.");
                         }
                         // Codes are matched in lower case and must be known to
                         // LanguageCenter.Languages.
-                        string code = lines[0].ToLower();
+                        string code = parts[0].ToLower();
                         if (!LanguageCenter.Languages.ContainsKey(code))
                         {
                             throw new Exception(string.Format("Invalid language file format. The language code {0} is invalid.", code));
                         }
 
                         // A code repeated within one block makes Add throw.
-                        translations.Add(code, new StringTranslation { TranslatedText = lines[1], Options = options });
+                        translations.Add(code, new StringTranslation { TranslatedText = parts[1], Options = options });
                         options = StringTranslationOptions.None;
                     }
                 }

@@ -17,11 +17,11 @@ namespace NorriVan.Core.Legacy {
 
 		public string ReadValue(string Section, string Key) {
 			// Values longer than 254 characters are cut off; missing keys read as an empty string.
-			var temp = new StringBuilder(255);
+			var value = new StringBuilder(255);
 
-			Unmanaged.GetPrivateProfileString(Section, Key, "", temp, 255, Path);
+			Unmanaged.GetPrivateProfileString(Section, Key, "", value, 255, Path);
 
-			return temp.ToString();
+			return value.ToString();
 		}
 	}
 }
